@@ -4220,10 +4220,4 @@ namespace SyvaTro
         Angle
     }
 
-    public enum CatenaryType
-    {
-        Single,
-        FirstHalfOfDouble,
-        SecondHalfOfDouble
-    }
 }

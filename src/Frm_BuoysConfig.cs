@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using MigraDoc.DocumentObjectModel.Visitors;
+using MigraDocCore.DocumentObjectModel.Visitors;
 
 namespace SyvaTro
 {

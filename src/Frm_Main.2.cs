@@ -1,14 +1,7 @@
-using PdfSharp.Pdf;
-using PdfSharp.Drawing;
 using System.Drawing.Imaging;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.Rendering;
-using System.Diagnostics.Metrics;
 using System.Drawing.Text;
 using Microsoft.VisualBasic;
 using System.Drawing.Drawing2D;
-using PdfSharp.Fonts;
 using System.Linq;
 using System.Windows.Forms;
 

@@ -76,6 +76,36 @@ namespace SyvaTro
             }
         }//event
 
+        private void lstbx_AllTramos_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Same rule as the buoy list: the labels keep their values when nothing is selected.
+            Tramo selectedItem = lstbx_AllTramos.SelectedItem as Tramo;
+
+            if (selectedItem != null)
+            {
+                lbl_NameVal2.Text = selectedItem.Name;
+                lbl_DensiVal2.Text = selectedItem.LinearDensi.ToString("F2");
+                lbl_LengthVal2.Text = selectedItem.Length.ToString("F2");
+                lbl_ConnWeightValA.Text = selectedItem.ConnWeightA.ToString("F2");
+                lbl_ConnWeightValB.Text = selectedItem.ConnWeightB.ToString("F2");
+            }
+        }//event
+
+        private void Catenaria_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void fecharToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close(); //fecha o programa
+        }
+
+        private void sobreToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show($"{Config.AppName}\nVersão {Config.Version}", "Sobre", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
         private void txtbx_BuoyUnits_TextChanged(object sender, EventArgs e)
         {
             // Assigning Text here raises TextChanged again; the second pass finds no comma, so it
@@ -428,7 +458,9 @@ namespace SyvaTro
         private void frm_Main_Resize(object sender, EventArgs e)
         {
             // Keeps the graph window against the right edge of the main form, overlapping it by 15
-            // pixels, with the same top and height.
+            // pixels, with the same top and height. The first Resize comes from InitializeComponent,
+            // before the graph window exists.
+            if (Frm_Graph == null) return;
             Frm_Graph.Left = Left + Width - 15;
             Frm_Graph.Top = Top;
             Frm_Graph.Height = Height;

@@ -1,10 +1,10 @@
-using PdfSharp.Fonts;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.Rendering;
+using PdfSharpCore.Fonts;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.Rendering;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
-using Section = MigraDoc.DocumentObjectModel.Section;
+using Section = MigraDocCore.DocumentObjectModel.Section;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -13,8 +13,11 @@ using SyvaTro.Properties;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 using static System.Resources.ResourceManager;
 using System.Resources;
-using PdfSharp.Drawing;
-using Document = MigraDoc.DocumentObjectModel.Document;
+using PdfSharpCore.Drawing;
+using Document = MigraDocCore.DocumentObjectModel.Document;
+using MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes;
+using PdfSharpCore.Utils;
+using SixLabors.ImageSharp.PixelFormats;
 
 namespace SyvaTro
 {
@@ -34,6 +37,11 @@ namespace SyvaTro
             if (GlobalFontSettings.FontResolver == null)
             {
                 GlobalFontSettings.FontResolver = new CustomFontResolver();
+            }
+            // MigraDocCore reads images through this implementation, set once like the resolver.
+            if (ImageSource.ImageSourceImpl == null)
+            {
+                ImageSource.ImageSourceImpl = new ImageSharpImageSource<Rgba32>();
             }
 
             Document doc = new Document();
@@ -121,7 +129,7 @@ namespace SyvaTro
             paragraph.Format.SpaceBefore = "1cm";
             paragraph.Format.Alignment = ParagraphAlignment.Center;
 
-            var image = section.AddImage(imagePath);
+            var image = section.AddImage(ImageSource.FromFile(imagePath));
             image.Width = "8cm";
 
             section.AddParagraph("\nTramos Usados:");
@@ -130,9 +138,9 @@ namespace SyvaTro
                 var paragrafo = section.AddParagraph();
 
                 System.Drawing.Color bkgcolor = tramo.GetColor();
-                // Converts the System.Drawing color to MigraDoc. Colors stored by SetColor as
+                // Converts the System.Drawing color to MigraDocCore. Colors stored by SetColor as
                 // #RRGGBB arrive with alpha 255.
-                MigraDoc.DocumentObjectModel.Color hexbkgcolor = MigraDoc.DocumentObjectModel.Color.FromArgb(bkgcolor.A, bkgcolor.R, bkgcolor.G, bkgcolor.B);
+                MigraDocCore.DocumentObjectModel.Color hexbkgcolor = new MigraDocCore.DocumentObjectModel.Color(bkgcolor.A, bkgcolor.R, bkgcolor.G, bkgcolor.B);
                 paragrafo.AddFormattedText("■ ", TextFormat.Bold).Color = hexbkgcolor;
                 // A null name prints as empty text after the coloured square.
                 paragrafo.AddFormattedText(tramo.Name ?? "", TextFormat.Bold).Color = hexbkgcolor;
@@ -166,9 +174,9 @@ namespace SyvaTro
                 File.Delete(imagePath);
             }
 
-            // ArgumentList quotes the path, so a path with spaces reaches explorer as one
-            // argument, and explorer opens the PDF in its associated viewer.
-            Process.Start(new ProcessStartInfo("explorer.exe") { ArgumentList = { outputPath } });
+            // The path is quoted, so a path with spaces reaches explorer as one argument, and
+            // explorer opens the PDF in its associated viewer.
+            Process.Start(new ProcessStartInfo("explorer.exe", $"\"{outputPath}\""));
         }
         /// <summary>
         /// Lists the user-given inputs for the report. The shown case values fit sums of 1 (X), 2

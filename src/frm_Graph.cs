@@ -289,7 +289,7 @@ namespace SyvaTro
 
             // For the U type, catenary Y = 0 is drawn at the grid line labelled yMax (plus
             // yLower), which is the seabed.
-            if (catType == CatenaryType.U)
+            if (catType == CatenaryType.Single)
                 offsetY = (float)(originY - (yUpper - yMax) * scaleY);
             else if (catType == CatenaryType.Double)
                 offsetY = (float)(originY - (yUpper - deltaY) * scaleY);
@@ -331,7 +331,7 @@ namespace SyvaTro
                 g.DrawLine(blackPen, screenX1, screenY1, screenX2, screenY2);
             }
 
-            if (catType == CatenaryType.U)
+            if (catType == CatenaryType.Single)
             {
                 SolidBrush triangleBrush = new SolidBrush(Color.Blue);
 
@@ -447,6 +447,8 @@ namespace SyvaTro
             this.buoyPosition = buoyPosition;
             this.buoyUnits = buoyUnits;
             this.buoyOffset = buoyOffset;
+            // The legend lists these sections, so it is rebuilt now rather than at the next redraw.
+            AtualizarLegendaRichTextBox();
         }
 
         /// <summary>
@@ -522,9 +524,9 @@ namespace SyvaTro
             yLower = 0;
             deltaY = 0;
 
-            // For the U type, the x axis spans the catenary's horizontal extent plus the laid
+            // For the single type, the x axis spans the catenary's horizontal extent plus the laid
             // length, which is the total section length minus S.
-            if (catType == CatenaryType.U)
+            if (catType == CatenaryType.Single)
             {
                 yMax = Yf;
                 yUpper = (int)RoundToValidMultiple(Math.Max(Xf, Yf));
@@ -630,13 +632,13 @@ namespace SyvaTro
             double tentativeOffsetX;
             double tentativeOffsetY = 0;
             tentativeOffsetX = (float)(tentativeOriginX + xMax * scaleX);
-            if (catType == CatenaryType.U)
+            if (catType == CatenaryType.Single)
                 tentativeOffsetY = (float)(tentativeOriginY - (yUpper - yMax) * scaleY);
             else if (catType == CatenaryType.Double)
                 tentativeOffsetY = (float)(tentativeOriginY - (yUpper - deltaY) * scaleY);
             lastCatenaryScreenY = (int)(tentativeOffsetY - catenaryPoints[catenaryPoints.Count - 1].Y * scaleY);
 
-            if (catType == CatenaryType.U)
+            if (catType == CatenaryType.Single)
             {
                 int screenDistance1 = (int)tentativeOffsetX;
                 for (int c = 0; c < comprimentoFaltanteTramos.Count; c++)
@@ -901,7 +903,7 @@ namespace SyvaTro
             if (catenaryPoints != null && catenaryPoints.Count > 0)
             {
                 DrawPoints(graficoGraphics);
-                if (catType == CatenaryType.U)
+                if (catType == CatenaryType.Single)
                     DrawExtraSections(graficoGraphics);
                 float size = 6;
                 float screenX;
@@ -1106,7 +1108,7 @@ namespace SyvaTro
             double grafX, grafY;
             grafX = grafY = 0;
 
-            if (catType == CatenaryType.U)
+            if (catType == CatenaryType.Single)
             {
                 grafX = xMax - (clique.X - originX) / scaleX;
                 grafY = ((originY - clique.Y) / scaleY) - (yUpper - yMax);
@@ -1306,11 +1308,11 @@ namespace SyvaTro
                             PdfReportGenerator gerador = new PdfReportGenerator();
                             // The report receives the bitmap as currently drawn, markers included.
                             gerador.GerarRelatorio(
-                            caminho: caminhoArquivo,
+                            outputPath: caminhoArquivo,
                             titulo: titulo,
                             data: DateTime.Now,
                             tramos: SelectedSectionsList,
-                            boia: SelectedBuoy,
+                            buoy: SelectedBuoy,
                             buoyPosition: buoyPosition,
                             buoyUnits: buoyUnits,
                             buoyOffset: buoyOffset,
@@ -1326,7 +1328,7 @@ namespace SyvaTro
                             S: S,
                             S1: S1,
                             S2: S2,
-                            linhaLançada: linhaLançada,
+                            linhaLancada: linhaLançada,
                             alfa: alfa,
                             beta: beta,
                             H: H,
@@ -1336,7 +1338,7 @@ namespace SyvaTro
                             T2: T2,
                             raioMin: raioMin,
                             raioTDP: raioTDP,
-                            grafico: graficoBitmap,
+                            graficoBitmap: graficoBitmap,
                             observacao: observacao
                             );
                         }

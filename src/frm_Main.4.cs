@@ -80,5 +80,196 @@ namespace SyvaTro
         }
         //-----------------------------------------------------------------------
 
+        // Opção de cálculo de cada combinação validada da catenária simples (caso_bin).
+        private static readonly Dictionary<int, CalculationOption> opcaoSimples = new()
+        {
+            { 384, CalculationOption.CaseXY }, { 320, CalculationOption.CaseXS },
+            { 272, CalculationOption.CaseXAlfa }, { 264, CalculationOption.CaseXH },
+            { 192, CalculationOption.CaseYS }, { 144, CalculationOption.CaseYAlfa },
+            { 136, CalculationOption.CaseYH }, { 80, CalculationOption.CaseSAlfa },
+            { 72, CalculationOption.CaseSH }, { 24, CalculationOption.CaseAlfaH },
+            { 18, CalculationOption.CaseAlfaT }, { 448, CalculationOption.CaseXYS }
+        };
+
+        // Opção de cálculo de cada método da catenária dupla (doublecat_case 1 a 8).
+        private static readonly CalculationOption[] opcaoDupla =
+        {
+            CalculationOption.CaseXY1Y2, CalculationOption.CaseSAlfaT1, CalculationOption.CaseSAlfaH,
+            CalculationOption.CaseYSH, CalculationOption.CaseYSAlfa1, CalculationOption.CaseXSAlfa1,
+            CalculationOption.CaseXYAlfa1, CalculationOption.doubleCatCaseXYS
+        };
+
+        // Lê um número digitado com ponto ou vírgula; texto vazio ou inválido lança FormatException.
+        private static double LerNumero(string texto)
+        {
+            return double.Parse(texto.Replace(',', '.'), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        private void chkbx_ActivateBuoy_CheckedChanged(object sender, EventArgs e)
+        {
+            pnl_BuoysFields.Enabled = chkbx_ActivateBuoy.Checked;
+        }
+
+        private void btn_Calcular_Click(object sender, EventArgs e)
+        {
+            if (lstbx_SelectedTramos.Items.Count == 0)
+            {
+                MessageBox.Show("Adicione ao menos um tramo à linha.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            bool simples = rbtn_SimCat.Checked;
+            if (simples && !opcaoSimples.ContainsKey(caso_bin))
+            {
+                MessageBox.Show("Selecione e valide os dados de entrada.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            // Tramos da linha, do topo para o fundo, como Salvar os lê.
+            SelectedSectionsList = lstbx_SelectedTramos.Items.Cast<object>().Select(item => tramoRepository.FindTramo(item.ToString())).ToList();
+
+            double[] entrada;
+            try
+            {
+                // Catenária simples: as caixas que ficaram como entrada na validação; dupla: as três
+                // que o método habilitou.
+                var entradasSimples = ObterTextBoxesManterPosicao();
+                entrada = simples
+                    ? todosTextBoxes.Select(t => entradasSimples.Contains(t) ? LerNumero(t.Text) : 0).ToArray()
+                    : todosTextBoxesDoubleCat.Select(t => t.Enabled ? LerNumero(t.Text) : 0).ToArray();
+
+                fad = LerNumero(txtbx_ExcursionFadval.Text);
+                localbuoy = new strct_calcmods
+                {
+                    Ex_fad = fad,
+                    Itube_length = LerNumero(txtbx_ItubeVal.Text)
+                };
+
+                // Com a excursão ativa, o tramo de topo tem o comprimento editado no gráfico.
+                if (excursToolStripMenuItem.Checked && !string.IsNullOrWhiteSpace(Frm_Graph.TramoSupEsqText))
+                    SelectedSectionsList[0].Length = LerNumero(Frm_Graph.TramoSupEsqText);
+                else
+                    Frm_Graph.TramoSupEsqText = SelectedSectionsList[0].Length.ToString();
+
+                SelectedBuoy = new Buoy();
+                if (chkbx_ActivateBuoy.Checked && lstbx_AllBuoys.SelectedItem is Buoy boia)
+                {
+                    SelectedBuoy = boia;
+                    localbuoy.Bu_units = LerNumero(txtbx_BuoyUnitsval.Text);
+                    localbuoy.Bu_position = LerNumero(txtbx_BuoyStartPositionval.Text);
+                    localbuoy.Bu_offset = LerNumero(txtbx_BuoyOffsetval.Text);
+                    localbuoy.Bu_buoyancy = boia.Buoyancy;
+                    localbuoy.Bu_length = boia.Length;
+                    localbuoy.Bu_Color = boia.GetColor();
+                }
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Preencha os campos com valores numéricos válidos.", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            // A linha dentro do i-Tube não fica suspensa: sai do tramo de topo.
+            SelectedSectionsList[0].Length -= localbuoy.Itube_length;
+            if (SelectedSectionsList[0].Length <= 0)
+            {
+                MessageBox.Show("O i-Tube é mais longo que o tramo de topo.", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            List<double> cargas = DividirTramosNasBoias();
+
+            if (simples)
+            {
+                catType = CatenaryType.Single;
+                // Ângulos em graus e forças em toneladas, como o cálculo devolve; a catenária simples
+                // toca o solo, então o ângulo de fundo é 90°.
+                var calc = new CatenaryCalc(entrada[0], entrada[1], entrada[2], entrada[3], entrada[4] * Math.PI / 180, Math.PI / 2,
+                    entrada[5] * 1000, entrada[6] * 1000, entrada[7] * 1000, fad, entrada[8], entrada[9],
+                    SectionsListWithBuoys.Select(t => t.Length).ToArray(), cargas.ToArray(), SectionsListWithBuoys.Select(t => t.LinearDensi).ToArray(),
+                    SectionsListWithBuoys.Select(t => t.HexColor).ToArray(), Frm_Graph, (ulong)opcaoSimples[caso_bin],
+                    flagsBuoyOnSections, sectionsTransitionIndex, catType: catType);
+
+                if (!ResultadoCalculo(calc.ComputeCatenary())) return;
+
+                var r = calc.getSingleCatParameters();
+                double[] saida = { r.Item1, r.Item2, r.Item3, r.Item4, r.Item5, r.Item6, r.Item7, r.Item8.Item1, r.Item8.Item2, r.Item8.Item3 };
+                for (int i = 0; i < saida.Length; i++) todosTextBoxes[i].Text = saida[i].ToString("F2");
+            }
+            else
+            {
+                catType = CatenaryType.Double;
+                // tbx_1 X, tbx_2 Y, tbx_3 S, tbx_4 H, tbx_7 Y1, tbx_9 alfa, tbx_10 T1 e tbx_12 Y2.
+                var calc = new CatenaryCalc(entrada[0], entrada[1], entrada[2], 0, entrada[8] * Math.PI / 180, 0,
+                    entrada[3] * 1000, 0, entrada[9] * 1000, fad, 0, 0,
+                    SectionsListWithBuoys.Select(t => t.Length).ToArray(), cargas.ToArray(), SectionsListWithBuoys.Select(t => t.LinearDensi).ToArray(),
+                    SectionsListWithBuoys.Select(t => t.HexColor).ToArray(), Frm_Graph, (ulong)opcaoDupla[doublecat_case - 1],
+                    flagsBuoyOnSections, sectionsTransitionIndex, Y1: entrada[6], Y2: entrada[11], catType: catType);
+
+                if (!ResultadoCalculo(calc.ComputeCatenary())) return;
+
+                var r = calc.getDoubleCatParameters();
+                double[] saida = { r.Item1, r.Item2, r.Item3, r.Item4, r.Item5, r.Item6, r.Item7, r.Item8.Item1, r.Item8.Item2, r.Item8.Item3,
+                    r.Item8.Item4, r.Item8.Item5, r.Item8.Item6, r.Item8.Item7, r.Item8.Item8.Item1 };
+                for (int i = 0; i < saida.Length; i++) todosTextBoxesDoubleCat[i].Text = saida[i].ToString("F2");
+            }
+
+            Frm_Graph.SectionsAndBuoyToReport(SelectedSectionsList, SelectedBuoy, localbuoy.Bu_position, localbuoy.Bu_units, localbuoy.Bu_offset);
+            if (!Frm_Graph.Visible) btn_ShowGraph_Click(btn_ShowGraph, EventArgs.Empty);
+            BuoysUnlock(true);
+        }
+
+        private bool ResultadoCalculo(bool resultado)
+        {
+            if (!resultado)
+                MessageBox.Show("Não foi possível calcular a catenária com estes dados: verifique as entradas e se a linha é longa o bastante para alcançar as extremidades.", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return resultado;
+        }
+
+        /// <summary>
+        /// Splits the line at the buoy positions (measured from the top) into SectionsListWithBuoys
+        /// and returns the point load (kgf) below each piece: connector B of the piece plus
+        /// connector A of the next, less the buoyancy of the buoys at that joint.
+        /// </summary>
+        private List<double> DividirTramosNasBoias()
+        {
+            var posicoes = new List<double>();
+            for (int k = 0; k < localbuoy.Bu_units; k++)
+                posicoes.Add(localbuoy.Bu_position + k * localbuoy.Bu_offset);
+
+            SectionsListWithBuoys = new List<Tramo>();
+            flagsBuoyOnSections = new List<bool>();
+            sectionsTransitionIndex = new List<int>();
+            var cargas = new List<double>();
+            double inicio = 0;
+
+            for (int i = 0; i < SelectedSectionsList.Count; i++)
+            {
+                Tramo tramo = SelectedSectionsList[i];
+                double fim = inicio + tramo.Length;
+                var cortes = posicoes.Where(p => p > inicio && p < fim).Distinct().OrderBy(p => p).ToList();
+                cortes.Add(fim);
+
+                double anterior = inicio;
+                for (int j = 0; j < cortes.Count; j++)
+                {
+                    bool ultimo = j == cortes.Count - 1;
+                    int boias = posicoes.Count(p => p == cortes[j]);
+                    SectionsListWithBuoys.Add(new Tramo
+                    {
+                        Name = tramo.Name, LinearDensi = tramo.LinearDensi, Length = cortes[j] - anterior, Diameter = tramo.Diameter,
+                        ConnWeightA = j == 0 ? tramo.ConnWeightA : 0, ConnWeightB = ultimo ? tramo.ConnWeightB : 0, HexColor = tramo.HexColor
+                    });
+                    double conectorSeguinte = ultimo && i + 1 < SelectedSectionsList.Count ? SelectedSectionsList[i + 1].ConnWeightA : 0;
+                    cargas.Add(SectionsListWithBuoys[SectionsListWithBuoys.Count - 1].ConnWeightB + conectorSeguinte - boias * SelectedBuoy.Buoyancy);
+                    flagsBuoyOnSections.Add(boias > 0);
+                    sectionsTransitionIndex.Add(i);
+                    anterior = cortes[j];
+                }
+                inicio = fim;
+            }
+            return cargas;
+        }
+
     }
 }

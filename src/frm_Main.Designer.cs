@@ -1685,7 +1685,7 @@ namespace SyvaTro
             this.lbl_ConnWeightB.Name = "lbl_ConnWeightB";
             this.lbl_ConnWeightB.Size = new System.Drawing.Size(145, 13);
             this.lbl_ConnWeightB.TabIndex = 61;
-            this.lbl_ConnWeightB.Text = "Massa do Conector A (kg):";
+            this.lbl_ConnWeightB.Text = "Massa do Conector B (kg):";
             // 
             // lbl_ConnWeightValB
             // 
@@ -1729,7 +1729,7 @@ namespace SyvaTro
             this.lbl_ConnWeightA.Name = "lbl_ConnWeightA";
             this.lbl_ConnWeightA.Size = new System.Drawing.Size(144, 13);
             this.lbl_ConnWeightA.TabIndex = 23;
-            this.lbl_ConnWeightA.Text = "Massa do Conector B (kg):";
+            this.lbl_ConnWeightA.Text = "Massa do Conector A (kg):";
             // 
             // btn_AddTramo
             // 

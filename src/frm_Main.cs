@@ -403,6 +403,7 @@ namespace SyvaTro
         // Mover formulario do gráfico junto com o form principal
         private void frm_Main_Move(object sender, EventArgs e)
         {
+            if (Frm_Graph == null) return;
             Frm_Graph.Left = this.Left + this.Width - 15;
             Frm_Graph.Top = this.Top;
             Frm_Graph.Height = this.Height;
