@@ -1,0 +1,125 @@
+using SyvaTro;
+
+namespace SyvaTro.Tests
+{
+    public class CalcularTests : AppTest
+    {
+        private frm_Main main;
+
+        public CalcularTests()
+        {
+            Licenciar();
+            GravarTramos("""
+                [{"Id":1,"Name":"Poliester","LinearDensi":10,"Length":600,"Diameter":150,"ConnWeightA":100,"ConnWeightB":200,"HexColor":"#FF0000"},
+                 {"Id":2,"Name":"Amarra","LinearDensi":150,"Length":1000,"Diameter":84,"ConnWeightA":300,"ConnWeightB":400,"HexColor":"#0000FF"}]
+                """);
+            GravarBoias("""[{"Id":1,"Name":"Boia","Buoyancy":2000,"Length":2,"InternalDiameter":300,"ExternalDiameter":900,"HexColor":"#00FF00"}]""");
+            main = AbrirPrincipal();
+            Get<TabControl>(main, "tbctrl_Tabs").SelectedIndex = 2;
+            foreach (int i in new[] { 0, 1 })
+            {
+                Get<ListBox>(main, "lstbx_AllTramos").SelectedIndex = i;
+                Click(main, "btn_AddTramo");
+            }
+        }
+
+        private TextBox Caixa(string nome) => Get<TextBox>(main, nome);
+
+        private double Valor(string nome) => double.Parse(Caixa(nome).Text, System.Globalization.CultureInfo.InvariantCulture);
+
+        private List<string> CalcularSimples(params (string nome, string valor)[] entradas)
+        {
+            foreach (var (nome, valor) in entradas)
+            {
+                Get<CheckBox>(main, "checkBox_" + nome).Checked = true;
+                Caixa("textBox_" + nome).Text = valor;
+            }
+            Click(main, "btn_Validate");
+            return Dialogos.Responder(() => Click(main, "btn_Calc"));
+        }
+
+        [Fact]
+        public void SingleCatenaryFromXAndYFillsTheTenOutputs()
+        {
+            var ditos = CalcularSimples(("distX", "900"), ("distY", "500"));
+
+            Assert.Empty(ditos);
+            Assert.Equal(900, Valor("textBox_distX"), 1);
+            Assert.Equal(500, Valor("textBox_distY"), 1);
+            Assert.True(Valor("textBox_catS") >= Math.Sqrt(900 * 900 + 500 * 500));
+            Assert.Equal(1600, Valor("textBox_linhaLançada"), 2);
+            Assert.InRange(Valor("textBox_angTopo"), 0.1, 89.9);
+            Assert.True(Valor("textBox_tensaoH") > 0);
+            Assert.Equal(Math.Sqrt(Math.Pow(Valor("textBox_tensaoH"), 2) + Math.Pow(Valor("textBox_tensaoV"), 2)), Valor("textBox_tensaoT"), 1);
+            Assert.True(Get<frm_Graph>(main, "Frm_Graph").Visible);
+        }
+
+        [Fact]
+        public void DoubleCatenaryCaseFillsTheFifteen()
+        {
+            Get<RadioButton>(main, "rbtn_DouCat").Checked = true;
+            Get<RadioButton>(main, "rdbtn_cm1").Checked = true;
+            Caixa("tbx_1").Text = "900";
+            Caixa("tbx_7").Text = "300";
+            Caixa("tbx_12").Text = "100";
+
+            Assert.Empty(Dialogos.Responder(() => Click(main, "btn_Calc")));
+
+            Assert.All(Get<TextBox[]>(main, "todosTextBoxesDoubleCat"), t => Assert.NotEqual("", t.Text));
+            Assert.Equal(200, Valor("tbx_2"), 1);
+            Assert.Equal(900, Valor("tbx_6") + Valor("tbx_11"), 0.05);
+            Assert.Equal(Valor("tbx_3"), Valor("tbx_8") + Valor("tbx_13"), 0.05);
+            Assert.Equal(CatenaryType.Double, Get<CatenaryType>(Get<frm_Graph>(main, "Frm_Graph"), "catType"));
+        }
+
+        [Fact]
+        public void BuoysSplitTheLineAndLiftIt()
+        {
+            CalcularSimples(("distX", "900"), ("distY", "500"));
+            double semBoias = Valor("textBox_tensaoV");
+
+            Get<CheckBox>(main, "chkbx_ActivateBuoy").Checked = true;
+            Get<ListBox>(main, "lstbx_AllBuoys").SelectedIndex = 0;
+            Caixa("txtbx_BuoyUnitsval").Text = "3";
+            Caixa("txtbx_BuoyStartPositionval").Text = "700";
+            Caixa("txtbx_BuoyOffsetval").Text = "50";
+            Assert.Empty(Dialogos.Responder(() => Click(main, "btn_Calc")));
+
+            // 6 t of buoyancy on the hanging chain.
+            Assert.InRange(semBoias - Valor("textBox_tensaoV"), 5, 7);
+            Assert.Equal(new[] { 600.0, 100, 50, 50, 800 }, Get<List<Tramo>>(main, "SectionsListWithBuoys").Select(t => t.Length));
+            Assert.Equal(new[] { false, true, true, true, false }, Get<List<bool>>(main, "flagsBuoyOnSections"));
+            Assert.Equal(new[] { 0, 1, 1, 1, 1 }, Get<List<int>>(main, "sectionsTransitionIndex"));
+        }
+
+        [Fact]
+        public void TopSectionTakesTheExcursionLengthLessTheITube()
+        {
+            Click(main, "excursToolStripMenuItem");
+            Get<frm_Graph>(main, "Frm_Graph").TramoSupEsqText = "500";
+            Caixa("txtbx_ItubeVal").Text = "50";
+
+            CalcularSimples(("distX", "900"), ("distY", "500"));
+
+            Assert.Equal(1450, Valor("textBox_linhaLançada"), 2);
+        }
+
+        [Fact]
+        public void MistakesAreToldAndChangeNothing()
+        {
+            CalcularSimples(("distX", "900"), ("distY", "500"));
+            string comprimento = Caixa("textBox_catS").Text;
+
+            Caixa("textBox_distX").Text = "2000";
+            Assert.Contains("Não foi possível calcular", Dialogos.Responder(() => Click(main, "btn_Calc")).Single());
+
+            Caixa("textBox_distX").Text = "900";
+            Caixa("txtbx_ExcursionFadval").Text = "";
+            Assert.Contains("valores numéricos", Dialogos.Responder(() => Click(main, "btn_Calc")).Single());
+
+            Click(main, "btn_TramoRemove");
+            Assert.Contains("Adicione", Dialogos.Responder(() => Click(main, "btn_Calc")).Single());
+            Assert.Equal(comprimento, Caixa("textBox_catS").Text);
+        }
+    }
+}
