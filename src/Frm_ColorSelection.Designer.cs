@@ -65,6 +65,7 @@ namespace SyvaTro
             panel3.Name = "panel3";
             panel3.Size = new Size(40, 40);
             panel3.TabIndex = 2;
+            panel3.Click += panel_Click;
             panel3.Paint += panel3_Paint;
             // 
             // panel4

@@ -369,7 +369,7 @@ namespace SyvaTro
                     // Cria um SubItem separado para exibir a cor do tramo
                     Color corTramo = tramo.GetColor();
                     item.SubItems.Add(" ");  // Coluna da cor
-                    item.SubItems[7].BackColor = corTramo;  // Muda a cor do SubItem específico
+                    item.SubItems[8].BackColor = corTramo;  // Muda a cor do SubItem específico
 
                     lstvw_TramoColl.Items.Add(item);
                 }

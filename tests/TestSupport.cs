@@ -96,6 +96,7 @@ namespace SyvaTro.Tests
             var vistos = new List<string>();
             var fila = new Queue<Action<Form>>(respostas);
             Form ultimo = null;
+            Exception falha = null;
             using var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -105,11 +106,16 @@ namespace SyvaTro.Tests
                 vistos.Add(Texto(topo));
                 // Answered after the tick returns, so a dialog the answer opens is seen too.
                 var resposta = fila.Count > 0 ? fila.Dequeue() : f => f.Close();
-                topo.BeginInvoke(new Action(() => resposta(topo)));
+                topo.BeginInvoke(new Action(() =>
+                {
+                    try { resposta(topo); }
+                    catch (Exception ex) { falha ??= ex; topo.Close(); }
+                }));
             };
             timer.Start();
             acao();
             timer.Stop();
+            if (falha != null) throw new InvalidOperationException("A dialog answer failed after: " + string.Join(" | ", vistos), falha);
             return vistos;
         }
 
@@ -123,6 +129,13 @@ namespace SyvaTro.Tests
         /// <summary>Presses the message box button with this text (e.g. "Yes").</summary>
         public static Action<Form> Botao(string texto) => f =>
             AppTest.Click(Todos(f).OfType<Button>().First(b => b.Text.Replace("&", "") == texto));
+
+        /// <summary>Types the path into Mono's file dialog and accepts it.</summary>
+        public static Action<Form> Arquivo(string caminho) => f =>
+        {
+            Todos(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = caminho;
+            AppTest.Click(Todos(f).OfType<Button>().First(b => b.Text is "Save" or "Open" or "&Save" or "&Open"));
+        };
 
         public static IEnumerable<Control> Todos(Control pai) =>
             pai.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Todos(c)));
