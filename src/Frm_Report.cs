@@ -41,7 +41,9 @@ namespace SyvaTro
                 if (start < 0) continue;
 
                 int end;
-                if (i == totalLinhas - 1)
+                // Mono counts GetLineFromCharIndex from 1, so the line after the last one may be
+                // missing (-1); the text end closes the line then too.
+                if (i == totalLinhas - 1 || textBox.GetFirstCharIndexFromLine(i + 1) < 0)
                 {
                     // Se for a última linha, o fim é o final do texto total
                     end = textBox.TextLength;

@@ -32,9 +32,9 @@ namespace SyvaTro
         public void GerarRelatorio(string outputPath, string titulo, DateTime data, List<Tramo> tramos,
             Buoy buoy, double buoyPosition, double buoyUnits, double buoyOffset, CatenaryType catType, double FAD, ulong option, double X, double X1, double X2, double Y, double Y1, double Y2, double S, double S1, double S2, double linhaLancada, double alfa, double beta, double H, double V, double T, double T1, double T2, double raioMin, double raioTDP, Bitmap graficoBitmap, string observacao = "")
         {
-            // PDFsharp keeps one process-wide font resolver and refuses a second assignment, so it
-            // is set only on the first report.
-            if (GlobalFontSettings.FontResolver == null)
+            // PdfSharpCore keeps one process-wide font resolver and hands out its own default when
+            // none was set, so ours is set on the first report, before any font is used.
+            if (!(GlobalFontSettings.FontResolver is CustomFontResolver))
             {
                 GlobalFontSettings.FontResolver = new CustomFontResolver();
             }

@@ -1116,7 +1116,7 @@ namespace SyvaTro
             else if (catType == CatenaryType.Double)
             {
                 grafX = xMax - (clique.X - originX) / scaleX;
-                grafY = ((originY - clique.Y) / scaleY) - yUpper;
+                grafY = ((originY - clique.Y) / scaleY) - (yUpper - deltaY);
             }
 
             double menorDist = double.MaxValue;

@@ -211,7 +211,9 @@ namespace SyvaTro
                 var r = calc.getDoubleCatParameters();
                 double[] saida = { r.Item1, r.Item2, r.Item3, r.Item4, r.Item5, r.Item6, r.Item7, r.Item8.Item1, r.Item8.Item2, r.Item8.Item3,
                     r.Item8.Item4, r.Item8.Item5, r.Item8.Item6, r.Item8.Item7, r.Item8.Item8.Item1 };
-                for (int i = 0; i < saida.Length; i++) todosTextBoxesDoubleCat[i].Text = saida[i].ToString("F2");
+                // As três entradas ficam como digitadas (Y1 e Y2 voltam com sinal, medidos das pontas).
+                for (int i = 0; i < saida.Length; i++)
+                    if (!todosTextBoxesDoubleCat[i].Enabled) todosTextBoxesDoubleCat[i].Text = saida[i].ToString("F2");
             }
 
             Frm_Graph.SectionsAndBuoyToReport(SelectedSectionsList, SelectedBuoy, localbuoy.Bu_position, localbuoy.Bu_units, localbuoy.Bu_offset);

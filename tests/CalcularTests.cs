@@ -2,42 +2,8 @@ using SyvaTro;
 
 namespace SyvaTro.Tests
 {
-    public class CalcularTests : AppTest
+    public class CalcularTests : LinhaPronta
     {
-        private frm_Main main;
-
-        public CalcularTests()
-        {
-            Licenciar();
-            GravarTramos("""
-                [{"Id":1,"Name":"Poliester","LinearDensi":10,"Length":600,"Diameter":150,"ConnWeightA":100,"ConnWeightB":200,"HexColor":"#FF0000"},
-                 {"Id":2,"Name":"Amarra","LinearDensi":150,"Length":1000,"Diameter":84,"ConnWeightA":300,"ConnWeightB":400,"HexColor":"#0000FF"}]
-                """);
-            GravarBoias("""[{"Id":1,"Name":"Boia","Buoyancy":2000,"Length":2,"InternalDiameter":300,"ExternalDiameter":900,"HexColor":"#00FF00"}]""");
-            main = AbrirPrincipal();
-            Get<TabControl>(main, "tbctrl_Tabs").SelectedIndex = 2;
-            foreach (int i in new[] { 0, 1 })
-            {
-                Get<ListBox>(main, "lstbx_AllTramos").SelectedIndex = i;
-                Click(main, "btn_AddTramo");
-            }
-        }
-
-        private TextBox Caixa(string nome) => Get<TextBox>(main, nome);
-
-        private double Valor(string nome) => double.Parse(Caixa(nome).Text, System.Globalization.CultureInfo.InvariantCulture);
-
-        private List<string> CalcularSimples(params (string nome, string valor)[] entradas)
-        {
-            foreach (var (nome, valor) in entradas)
-            {
-                Get<CheckBox>(main, "checkBox_" + nome).Checked = true;
-                Caixa("textBox_" + nome).Text = valor;
-            }
-            Click(main, "btn_Validate");
-            return Dialogos.Responder(() => Click(main, "btn_Calc"));
-        }
-
         [Fact]
         public void SingleCatenaryFromXAndYFillsTheTenOutputs()
         {
