@@ -23,13 +23,7 @@ namespace SyvaTro.Tests
         [Fact]
         public void DoubleCatenaryCaseFillsTheFifteen()
         {
-            Get<RadioButton>(main, "rbtn_DouCat").Checked = true;
-            Get<RadioButton>(main, "rdbtn_cm1").Checked = true;
-            Caixa("tbx_1").Text = "900";
-            Caixa("tbx_7").Text = "300";
-            Caixa("tbx_12").Text = "100";
-
-            Assert.Empty(Dialogos.Responder(() => Click(main, "btn_Calc")));
+            Assert.Empty(CalcularDupla());
 
             Assert.All(Get<TextBox[]>(main, "todosTextBoxesDoubleCat"), t => Assert.NotEqual("", t.Text));
             Assert.Equal(200, Valor("tbx_2"), 1);

@@ -38,12 +38,7 @@ namespace SyvaTro.Tests
         [Fact]
         public void KpRulerFindsTheClickedPointsOfADoubleCatenary()
         {
-            Get<RadioButton>(main, "rbtn_DouCat").Checked = true;
-            Get<RadioButton>(main, "rdbtn_cm1").Checked = true;
-            Caixa("tbx_1").Text = "900";
-            Caixa("tbx_7").Text = "300";
-            Caixa("tbx_12").Text = "100";
-            Dialogos.Responder(() => Click(main, "btn_Calc"));
+            CalcularDupla();
             Click(graph, "btn_KPRuler");
 
             Mouse("MouseClick", NaTela(0));
@@ -153,12 +148,7 @@ namespace SyvaTro.Tests
             Assert.Contains("Poliester", simples);
             Assert.Contains("Nota do ensaio", simples);
 
-            Get<RadioButton>(main, "rbtn_DouCat").Checked = true;
-            Get<RadioButton>(main, "rdbtn_cm1").Checked = true;
-            Caixa("tbx_1").Text = "900";
-            Caixa("tbx_7").Text = "300";
-            Caixa("tbx_12").Text = "100";
-            Dialogos.Responder(() => Click(main, "btn_Calc"));
+            CalcularDupla();
             string dupla = Relatorio("");
             Assert.Contains("Relatório da Catenária", dupla);
             Assert.Contains("Catenária Dupla", dupla);

@@ -32,12 +32,7 @@ namespace SyvaTro.Tests
             Assert.Equal(new[] { "Poliester", "Amarra" }, Get<ListBox>(main, "lstbx_SelectedTramos").Items.Cast<object>().Select(i => i.ToString()));
             Assert.Equal(resultados, Get<TextBox[]>(main, "todosTextBoxes").Select(t => t.Text));
 
-            Get<RadioButton>(main, "rbtn_DouCat").Checked = true;
-            Get<RadioButton>(main, "rdbtn_cm1").Checked = true;
-            Caixa("tbx_1").Text = "900";
-            Caixa("tbx_7").Text = "300";
-            Caixa("tbx_12").Text = "100";
-            Dialogos.Responder(() => Click(main, "btn_Calc"));
+            CalcularDupla();
             resultados = Get<TextBox[]>(main, "todosTextBoxesDoubleCat").Select(t => t.Text).ToArray();
             string dupla = NovoArquivo();
             Dialogos.Responder(() => Click(main, "salvarComoToolStripMenuItem"), Dialogos.Arquivo(dupla));

@@ -177,5 +177,16 @@ namespace SyvaTro.Tests
             Click(main, "btn_Validate");
             return Dialogos.Responder(() => Click(main, "btn_Calc"));
         }
+
+        /// <summary>Double catenary, method 1: X 900, Y1 300 and Y2 100.</summary>
+        protected List<string> CalcularDupla()
+        {
+            Get<RadioButton>(main, "rbtn_DouCat").Checked = true;
+            Get<RadioButton>(main, "rdbtn_cm1").Checked = true;
+            Caixa("tbx_1").Text = "900";
+            Caixa("tbx_7").Text = "300";
+            Caixa("tbx_12").Text = "100";
+            return Dialogos.Responder(() => Click(main, "btn_Calc"));
+        }
     }
 }
