@@ -9,7 +9,6 @@ namespace SyvaTro
         public BufferedPanel()
         {
             DoubleBuffered = true;
-            ResizeRedraw = true;
         }
     }
 }
