@@ -97,12 +97,20 @@ namespace SyvaTro.Tests
             var fila = new Queue<Action<Form>>(respostas);
             Form ultimo = null;
             Exception falha = null;
+            DateTime respondido = DateTime.Now;
             using var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 var topo = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                // A dialog still on top two seconds after its answer missed it: it is closed.
+                if (topo != null && topo == ultimo && DateTime.Now - respondido > TimeSpan.FromSeconds(2))
+                {
+                    respondido = DateTime.Now;
+                    topo.BeginInvoke(new Action(topo.Close));
+                }
                 if (topo == null || topo == ultimo) return;
                 ultimo = topo;
+                respondido = DateTime.Now;
                 vistos.Add(Texto(topo));
                 // Answered after the tick returns, so a dialog the answer opens is seen too.
                 var resposta = fila.Count > 0 ? fila.Dequeue() : f => f.Close();
