@@ -159,8 +159,6 @@ namespace SyvaTro
                     localbuoy.Bu_position = LerNumero(txtbx_BuoyStartPositionval.Text);
                     localbuoy.Bu_offset = LerNumero(txtbx_BuoyOffsetval.Text);
                     localbuoy.Bu_buoyancy = boia.Buoyancy;
-                    localbuoy.Bu_length = boia.Length;
-                    localbuoy.Bu_Color = boia.GetColor();
                 }
             }
             catch (FormatException)
@@ -177,7 +175,10 @@ namespace SyvaTro
                 return;
             }
 
-            List<double> cargas = DividirTramosNasBoias();
+            double[] cargas = DividirTramosNasBoias().ToArray();
+            double[] comprimentos = SectionsListWithBuoys.Select(t => t.Length).ToArray();
+            double[] densidades = SectionsListWithBuoys.Select(t => t.LinearDensi).ToArray();
+            string[] cores = SectionsListWithBuoys.Select(t => t.HexColor).ToArray();
 
             if (simples)
             {
@@ -186,8 +187,7 @@ namespace SyvaTro
                 // toca o solo, então o ângulo de fundo é 90°.
                 var calc = new CatenaryCalc(entrada[0], entrada[1], entrada[2], entrada[3], entrada[4] * Math.PI / 180, Math.PI / 2,
                     entrada[5] * 1000, entrada[6] * 1000, entrada[7] * 1000, fad, entrada[8], entrada[9],
-                    SectionsListWithBuoys.Select(t => t.Length).ToArray(), cargas.ToArray(), SectionsListWithBuoys.Select(t => t.LinearDensi).ToArray(),
-                    SectionsListWithBuoys.Select(t => t.HexColor).ToArray(), Frm_Graph, (ulong)opcaoSimples[caso_bin],
+                    comprimentos, cargas, densidades, cores, Frm_Graph, (ulong)opcaoSimples[caso_bin],
                     flagsBuoyOnSections, sectionsTransitionIndex, catType: catType);
 
                 if (!ResultadoCalculo(calc.ComputeCatenary())) return;
@@ -202,8 +202,7 @@ namespace SyvaTro
                 // tbx_1 X, tbx_2 Y, tbx_3 S, tbx_4 H, tbx_7 Y1, tbx_9 alfa, tbx_10 T1 e tbx_12 Y2.
                 var calc = new CatenaryCalc(entrada[0], entrada[1], entrada[2], 0, entrada[8] * Math.PI / 180, 0,
                     entrada[3] * 1000, 0, entrada[9] * 1000, fad, 0, 0,
-                    SectionsListWithBuoys.Select(t => t.Length).ToArray(), cargas.ToArray(), SectionsListWithBuoys.Select(t => t.LinearDensi).ToArray(),
-                    SectionsListWithBuoys.Select(t => t.HexColor).ToArray(), Frm_Graph, (ulong)opcaoDupla[doublecat_case - 1],
+                    comprimentos, cargas, densidades, cores, Frm_Graph, (ulong)opcaoDupla[doublecat_case - 1],
                     flagsBuoyOnSections, sectionsTransitionIndex, Y1: entrada[6], Y2: entrada[11], catType: catType);
 
                 if (!ResultadoCalculo(calc.ComputeCatenary())) return;
@@ -263,7 +262,7 @@ namespace SyvaTro
                         ConnWeightA = j == 0 ? tramo.ConnWeightA : 0, ConnWeightB = ultimo ? tramo.ConnWeightB : 0, HexColor = tramo.HexColor
                     });
                     double conectorSeguinte = ultimo && i + 1 < SelectedSectionsList.Count ? SelectedSectionsList[i + 1].ConnWeightA : 0;
-                    cargas.Add(SectionsListWithBuoys[SectionsListWithBuoys.Count - 1].ConnWeightB + conectorSeguinte - boias * SelectedBuoy.Buoyancy);
+                    cargas.Add(SectionsListWithBuoys[SectionsListWithBuoys.Count - 1].ConnWeightB + conectorSeguinte - boias * localbuoy.Bu_buoyancy);
                     flagsBuoyOnSections.Add(boias > 0);
                     sectionsTransitionIndex.Add(i);
                     anterior = cortes[j];
