@@ -1191,10 +1191,8 @@ namespace SyvaTro
                                 X += H * (Math.Log(tanUp + Math.Sqrt(tanUp * tanUp + 1)) - Math.Log(tanDown + Math.Sqrt(tanDown * tanDown + 1))) / wm[i];
                                 Y += H * (secUp - secDown) / wm[i];
                                 tb[i] = tanB = tanDown;
-                                // The slope is not stepped by wp here, so point loads are not
-                                // applied in this case.
-                                tanUp = tanDown;
-                                secUp = secDown;
+                                tanUp = tanDown - wp[i] / H;
+                                secUp = Math.Sqrt(tanUp * tanUp + 1);
                             }
                             secB = Math.Sqrt(tanB * tanB + 1);
                             sinB = 1 / secB;
@@ -1261,15 +1259,17 @@ namespace SyvaTro
                                 X += H / wm[i] * (Math.Asinh(tanUp) - Math.Asinh(tanDown));
                                 Y += H * (secUp - secDown) / wm[i];
                                 tb[i] = tanB = tanDown;
-                                tanUp = tanDown;
-                                secUp = secDown;
+                                tanUp = tanDown - wp[i] / H;
+                                secUp = Math.Sqrt(tanUp * tanUp + 1);
                             }
                             // The top vertical force is the bottom vertical force plus the weight
-                            // of every segment in the layout (every segment, not only up to ntr).
+                            // of every segment in the layout (every segment, not only up to ntr)
+                            // and the point loads between hanging segments.
                             V = H * tanB;
                             for (i = 0; i < nTramos; i++)
                             {
                                 V += wm[i] * Sr[i];
+                                if (i + 1 < nTramos && modo[i + 1] == 'S') V += wp[i];
                             }
                             secB = Math.Sqrt(tanB * tanB + 1);
                             sinB = 1 / secB;
@@ -2691,7 +2691,7 @@ namespace SyvaTro
                                 secUp = Math.Sqrt(tanUp * tanUp + 1);
                                 modo[i] = 'S';
                             }
-                            for (i = 0; i < ntr; i++)
+                            for (i = 0; i < ntr - 1; i++)
                             {
                                 V += wp[i];
                             }
@@ -2864,7 +2864,7 @@ namespace SyvaTro
                                 tanLow = tanUp + wp[i - 1] / H;
                                 secLow = Math.Sqrt(tanLow * tanLow + 1);
                             }
-                            for (i = 0; i < ntr; i++)
+                            for (i = 0; i < ntr - 1; i++)
                             {
                                 V += wp[i];
                             }
@@ -2983,12 +2983,12 @@ namespace SyvaTro
                                 height = 0;
                                 for (j = i; j >= 0; j--)
                                 {
-                                    // Point loads are not added to the slope in this walk.
                                     tanUp = tanLow + wm[j] * Sm[j] / H;
                                     secUp = Math.Sqrt(tanUp * tanUp + 1);
                                     height += H * (secUp - secLow) / wm[j];
                                     tanA = tanLow = tanUp;
-                                    secLow = secUp;
+                                    if (j > 0) tanLow += wp[j - 1] / H;
+                                    secLow = Math.Sqrt(tanLow * tanLow + 1);
                                 }
                                 // The rise passes Y, so segment i is the last one and is trimmed
                                 // by bisection below.
@@ -3028,7 +3028,8 @@ namespace SyvaTro
                                         secUp = Math.Sqrt(tanUp * tanUp + 1);
                                         height += H * (secUp - secLow) / wm[i];
                                         tanA = tanLow = tanUp;
-                                        secLow = secUp;
+                                        if (i > 0) tanLow += wp[i - 1] / H;
+                                        secLow = Math.Sqrt(tanLow * tanLow + 1);
                                     }
                                     if (height - Y > ERR)
                                     {
@@ -3078,11 +3079,16 @@ namespace SyvaTro
                                 X += H * (Math.Asinh(tanUp) - Math.Asinh(tanLow)) / wm[i];
                                 S += Sr[i];
                                 tb[i] = tanLow;
-                                tanLow = tanUp;
+                                if (i > 0) tanLow = tanUp + wp[i - 1] / H;
                                 V += wm[i] * Sr[i];
                                 modo[i] = 'S';
                             }
                             if (S > total) return false;
+
+                            for (i = 0; i < ntr - 1; i++)
+                            {
+                                V += wp[i];
+                            }
 
                             T = Math.Sqrt(H * H + V * V);
                             return true;
@@ -3221,7 +3227,7 @@ namespace SyvaTro
                             }
                             if (S > total) return false;
 
-                            for (i = 0; i < ntr; i++)
+                            for (i = 0; i < ntr - 1; i++)
                             {
                                 V += wp[i];
                             }

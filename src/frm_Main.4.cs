@@ -167,15 +167,17 @@ namespace SyvaTro
                 return;
             }
 
-            // A linha dentro do i-Tube não fica suspensa: sai do tramo de topo.
-            SelectedSectionsList[0].Length -= localbuoy.Itube_length;
-            if (SelectedSectionsList[0].Length <= 0)
+            // A linha dentro do i-Tube não fica suspensa: sai do tramo de topo, só na linha suspensa
+            // que o cálculo, o gráfico e o relatório recebem; SelectedSectionsList[0] fica como a caixa.
+            var suspensa = lstbx_SelectedTramos.Items.Cast<object>().Select(item => tramoRepository.FindTramo(item.ToString())).ToList();
+            suspensa[0].Length = SelectedSectionsList[0].Length - localbuoy.Itube_length;
+            if (suspensa[0].Length <= 0)
             {
                 MessageBox.Show("O i-Tube é mais longo que o tramo de topo.", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
-            double[] cargas = DividirTramosNasBoias().ToArray();
+            double[] cargas = DividirTramosNasBoias(suspensa).ToArray();
             double[] comprimentos = SectionsListWithBuoys.Select(t => t.Length).ToArray();
             double[] densidades = SectionsListWithBuoys.Select(t => t.LinearDensi).ToArray();
             string[] cores = SectionsListWithBuoys.Select(t => t.HexColor).ToArray();
@@ -215,7 +217,7 @@ namespace SyvaTro
                     if (!todosTextBoxesDoubleCat[i].Enabled) todosTextBoxesDoubleCat[i].Text = saida[i].ToString("F2");
             }
 
-            Frm_Graph.SectionsAndBuoyToReport(SelectedSectionsList, SelectedBuoy, localbuoy.Bu_position, localbuoy.Bu_units, localbuoy.Bu_offset);
+            Frm_Graph.SectionsAndBuoyToReport(suspensa, SelectedBuoy, localbuoy.Bu_position, localbuoy.Bu_units, localbuoy.Bu_offset);
             if (!Frm_Graph.Visible) btn_ShowGraph_Click(btn_ShowGraph, EventArgs.Empty);
             BuoysUnlock(true);
         }
@@ -232,7 +234,7 @@ namespace SyvaTro
         /// and returns the point load (kgf) below each piece: connector B of the piece plus
         /// connector A of the next, less the buoyancy of the buoys at that joint.
         /// </summary>
-        private List<double> DividirTramosNasBoias()
+        private List<double> DividirTramosNasBoias(List<Tramo> linha)
         {
             var posicoes = new List<double>();
             for (int k = 0; k < localbuoy.Bu_units; k++)
@@ -244,9 +246,9 @@ namespace SyvaTro
             var cargas = new List<double>();
             double inicio = 0;
 
-            for (int i = 0; i < SelectedSectionsList.Count; i++)
+            for (int i = 0; i < linha.Count; i++)
             {
-                Tramo tramo = SelectedSectionsList[i];
+                Tramo tramo = linha[i];
                 double fim = inicio + tramo.Length;
                 var cortes = posicoes.Where(p => p > inicio && p < fim).Distinct().OrderBy(p => p).ToList();
                 cortes.Add(fim);
@@ -261,7 +263,7 @@ namespace SyvaTro
                         Name = tramo.Name, LinearDensi = tramo.LinearDensi, Length = cortes[j] - anterior, Diameter = tramo.Diameter,
                         ConnWeightA = j == 0 ? tramo.ConnWeightA : 0, ConnWeightB = ultimo ? tramo.ConnWeightB : 0, HexColor = tramo.HexColor
                     });
-                    double conectorSeguinte = ultimo && i + 1 < SelectedSectionsList.Count ? SelectedSectionsList[i + 1].ConnWeightA : 0;
+                    double conectorSeguinte = ultimo && i + 1 < linha.Count ? linha[i + 1].ConnWeightA : 0;
                     cargas.Add(SectionsListWithBuoys[SectionsListWithBuoys.Count - 1].ConnWeightB + conectorSeguinte - boias * localbuoy.Bu_buoyancy);
                     flagsBuoyOnSections.Add(boias > 0);
                     sectionsTransitionIndex.Add(i);

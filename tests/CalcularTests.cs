@@ -33,6 +33,40 @@ namespace SyvaTro.Tests
         }
 
         [Fact]
+        public void EachPairOfResultsGivesBackTheSameLine()
+        {
+            // The connectors are point loads of 500 and 400 kgf below the sections.
+            string[] entradas = { "distX", "distY", "catS", "angTopo", "tensaoH", "tensaoT" };
+            string[] linha = { "distX", "distY", "catS", "tensaoH", "tensaoV" };
+            CalcularSimples(("distX", "700"), ("distY", "300"));
+            var texto = entradas.ToDictionary(n => n, n => Caixa("textBox_" + n).Text);
+            var esperado = linha.Select(n => Valor("textBox_" + n)).ToArray();
+
+            foreach (var par in new[] { new[] { "distX", "catS" }, new[] { "distX", "angTopo" }, new[] { "distX", "tensaoH" },
+                new[] { "distY", "catS" }, new[] { "distY", "angTopo" }, new[] { "distY", "tensaoH" }, new[] { "catS", "angTopo" },
+                new[] { "catS", "tensaoH" }, new[] { "angTopo", "tensaoH" }, new[] { "angTopo", "tensaoT" } })
+            {
+                foreach (var n in entradas) Get<CheckBox>(main, "checkBox_" + n).Checked = false;
+                Assert.Empty(CalcularSimples(par.Select(n => (n, texto[n])).ToArray()));
+                Assert.All(linha.Select((n, i) => (n, i)), c => Assert.True(Math.Abs(esperado[c.i] - Valor("textBox_" + c.n)) < 0.1, string.Join("+", par) + ": " + c.n));
+            }
+
+            CalcularDupla();
+            string[] dupla = { "tbx_1", "tbx_2", "tbx_3", "tbx_4" };
+            var metodo1 = dupla.Select(Valor).ToArray();
+            var (S, alfa, T1, H) = (Caixa("tbx_3").Text, Caixa("tbx_9").Text, Caixa("tbx_10").Text, Caixa("tbx_4").Text);
+            foreach (var (metodo, ultima, valor) in new[] { ("rdbtn_cm2", "tbx_10", T1), ("rdbtn_cm3", "tbx_4", H) })
+            {
+                Get<RadioButton>(main, metodo).Checked = true;
+                Caixa("tbx_3").Text = S;
+                Caixa("tbx_9").Text = alfa;
+                Caixa(ultima).Text = valor;
+                Assert.Empty(Dialogos.Responder(() => Click(main, "btn_Calc")));
+                Assert.All(dupla.Select((n, i) => (n, i)), c => Assert.True(Math.Abs(metodo1[c.i] - Valor(c.n)) < 0.1, metodo + ": " + c.n));
+            }
+        }
+
+        [Fact]
         public void BuoysSplitTheLineAndLiftIt()
         {
             CalcularSimples(("distX", "900"), ("distY", "500"));
@@ -60,7 +94,12 @@ namespace SyvaTro.Tests
             Caixa("txtbx_ItubeVal").Text = "50";
 
             CalcularSimples(("distX", "900"), ("distY", "500"));
+            Assert.Equal(1450, Valor("textBox_linhaLançada"), 2);
 
+            // Off and on again: the box keeps the length the i-Tube is taken from.
+            Click(main, "excursToolStripMenuItem");
+            Click(main, "excursToolStripMenuItem");
+            Assert.Empty(Dialogos.Responder(() => Click(main, "btn_Calc")));
             Assert.Equal(1450, Valor("textBox_linhaLançada"), 2);
         }
 
