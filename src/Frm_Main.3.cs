@@ -245,10 +245,7 @@ namespace SyvaTro
             {
                 // Rebuilt from the list box on every save so the saved sections follow the current
                 // selection and order. Each entry is looked up by its display text.
-                SelectedSectionsList = lstbx_SelectedTramos.Items
-                .Cast<object>()
-                .Select(item => this.tramoRepository.FindTramo(item.ToString()))
-                .ToList();
+                SelectedSectionsList = TramosDaLinha();
 
                 Cenario.SalvarParaJson(ultimoCaminhoSalvo, this, SelectedSectionsList);
                 MessageBox.Show("Cenário salvo com sucesso!", "Salvar", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -262,10 +259,7 @@ namespace SyvaTro
 
         private void salvarComoToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SelectedSectionsList = lstbx_SelectedTramos.Items
-                .Cast<object>()
-                .Select(item => this.tramoRepository.FindTramo(item.ToString()))
-                .ToList();
+            SelectedSectionsList = TramosDaLinha();
 
             using (SaveFileDialog sfd = new SaveFileDialog())
             {

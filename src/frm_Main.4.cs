@@ -105,6 +105,12 @@ namespace SyvaTro
             return double.Parse(texto.Replace(',', '.'), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        // Os tramos da linha, do topo para o fundo, como cópias lidas da biblioteca pelo texto de cada item.
+        private List<Tramo> TramosDaLinha()
+        {
+            return lstbx_SelectedTramos.Items.Cast<object>().Select(item => tramoRepository.FindTramo(item.ToString())).ToList();
+        }
+
         private void chkbx_ActivateBuoy_CheckedChanged(object sender, EventArgs e)
         {
             pnl_BuoysFields.Enabled = chkbx_ActivateBuoy.Checked;
@@ -126,7 +132,7 @@ namespace SyvaTro
             }
 
             // Tramos da linha, do topo para o fundo, como Salvar os lê.
-            SelectedSectionsList = lstbx_SelectedTramos.Items.Cast<object>().Select(item => tramoRepository.FindTramo(item.ToString())).ToList();
+            SelectedSectionsList = TramosDaLinha();
 
             double[] entrada;
             try
@@ -169,7 +175,7 @@ namespace SyvaTro
 
             // A linha dentro do i-Tube não fica suspensa: sai do tramo de topo, só na linha suspensa
             // que o cálculo, o gráfico e o relatório recebem; SelectedSectionsList[0] fica como a caixa.
-            var suspensa = lstbx_SelectedTramos.Items.Cast<object>().Select(item => tramoRepository.FindTramo(item.ToString())).ToList();
+            var suspensa = TramosDaLinha();
             suspensa[0].Length = SelectedSectionsList[0].Length - localbuoy.Itube_length;
             if (suspensa[0].Length <= 0)
             {
