@@ -49,6 +49,7 @@ namespace SyvaTro
             try
             {
                 using var doc = JsonDocument.Parse(conteudo);
+                if (doc.RootElement.ValueKind != JsonValueKind.Array) return false;
             }
             catch (JsonException)
             {

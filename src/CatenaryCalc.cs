@@ -518,8 +518,8 @@ namespace SyvaTro
                 // A bottom slope below -6.1e-5 is replaced by zero, so the bottom end never starts
                 // pointing more than that amount downward.
                 if (tanB < -6.1e-5) tanB = 0;
-                // asinhB and secB are the bottom values of asinh(t) and sqrt(1 + t²) that the
-                // closed-form single-segment formulas need.
+                // asinhB and secB are the values of asinh(t) and sqrt(1 + t²) for the bottom slope
+                // given as input.
                 asinhB = Math.Asinh(tanB);
                 secB = Math.Sqrt(tanB * tanB + 1);
             }
@@ -736,10 +736,10 @@ namespace SyvaTro
                                             }
                                             if (!converged) return false;
 
-                                            // The sag made with i segments is not deeper than Y2,
-                                            // so one more segment is needed. With no segment left
-                                            // the case fails.
-                                            if (maxDepth - Y2 < ERR)
+                                            // The sag made with i segments is shallower than Y2 by
+                                            // more than ERR, so one more segment is needed. With
+                                            // no segment left the case fails.
+                                            if (Y2 - maxDepth > ERR)
                                             {
                                                 if (i >= nTramos - 1) return false;
                                                 continue;
@@ -1339,7 +1339,7 @@ namespace SyvaTro
                             tanB = 0.5 * (aux - S * T) / (catParam * T);
                             // The two roots give two bottom slopes. If the first root does not
                             // give height Y within ERR, the other root is used.
-                            if (Math.Abs(catParam * (Math.Cosh(X / catParam + asinhB) - Math.Sqrt(tanB * tanB + 1)) - Y) > ERR)
+                            if (Math.Abs(catParam * (Math.Cosh(X / catParam + Math.Asinh(tanB)) - Math.Sqrt(tanB * tanB + 1)) - Y) > ERR)
                                 tanB = -0.5 * (aux + S * T) / (catParam * T);
                             tanA = tanB + S / catParam;
 
@@ -1596,6 +1596,7 @@ namespace SyvaTro
                                 modo[0] = 'S';
                                 ntr = 1;
                                 H = wm[0] * catParam;
+                                V = H * tanA;
                                 return true;
                             }
                         }
@@ -2043,6 +2044,7 @@ namespace SyvaTro
                                     Sr[0] = S;
                                     ntr = 1;
                                     H = catParam * wm[0];
+                                    V = H * tanA;
                                     modo[0] = 'S';
                                     return true;
                                 }
@@ -2589,7 +2591,7 @@ namespace SyvaTro
                                 alfa = Math.PI / 2 - Math.Atan2(cosA, sinA);
                                 for (j = 0; j < ntr - 1; j++)
                                 {
-                                    if (modo[j] > 'T') V += wp[j];
+                                    if (modo[j] == 'S') V += wp[j];
                                 }
                                 T = Math.Sqrt(H * H + V * V);
 
@@ -2968,7 +2970,7 @@ namespace SyvaTro
                         double total = 0, tanLow, secLow, tanUp, secUp, height, lo, hi;
                         int last = 0;
                         bool exact = false;
-                        if (H > 0 && sinB != 0)
+                        if (Y > 0 && H > 0 && sinB != 0)
                         {
                             ntr = 0;
                             for (i = 0; i < nTramos; i++)

@@ -139,7 +139,7 @@ namespace SyvaTro
             }
             catch (Exception)
             {
-                DialogResult = DialogResult.Cancel;
+                DialogResult = DialogResult.None;
                 MessageBox.Show($"Erro ao salvar a boia. Verifique os todos os campos.: ","Erro",MessageBoxButtons.OK,MessageBoxIcon.Error);
                 return;
             }

@@ -373,9 +373,9 @@ namespace SyvaTro
             }
             catch (Exception)
             {
-                // Reached when any box is empty or not a number. In a modal dialog this result
-                // also closes the form, with No.
-                DialogResult = DialogResult.No;
+                // Reached when any box is empty or not a number. None keeps the modal dialog open,
+                // so the boxes can be corrected.
+                DialogResult = DialogResult.None;
                 MessageBox.Show("Erro ao salvar o tramo. Verifique os todos os campos.: ", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

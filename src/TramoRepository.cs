@@ -62,8 +62,9 @@ namespace SyvaTro
             // Vê se o conteúdo é um JSON válido.
             try
             {
-                // Parsed only to check syntax. The document is disposed at once.
+                // Parsed to check syntax and that the root is a list, as LoadTramos reads it.
                 using var doc = JsonDocument.Parse(conteudo);
+                if (doc.RootElement.ValueKind != JsonValueKind.Array) return false;
             }
             catch (JsonException)
             {
@@ -75,8 +76,8 @@ namespace SyvaTro
             if (!conteudo.Contains("ConnWeight", StringComparison.OrdinalIgnoreCase))
                 return false;
 
-            // Any syntactically valid JSON whose text holds "ConnWeight" in any casing gets here,
-            // even if it appears only as a string value.
+            // Any valid JSON list whose text holds "ConnWeight" in any casing gets here, even if it
+            // appears only as a string value.
             return true;
         }
         public void ExportTramoLib()

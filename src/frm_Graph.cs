@@ -221,9 +221,9 @@ namespace SyvaTro
         {
             g.SmoothingMode = SmoothingMode.AntiAlias;
             g.SetClip(pnl_Graph.ClientRectangle);
-            Pen gridPen = new Pen(Color.LightGray, 1);
-            Pen axisPen = new Pen(Color.Black, 3);
-            Font font = new Font("Arial", 10);
+            using Pen gridPen = new Pen(Color.LightGray, 1);
+            using Pen axisPen = new Pen(Color.Black, 3);
+            using Font font = new Font("Arial", 10);
             Brush textBrush = Brushes.Black;
 
             // The axis range is a multiple of 250, so with gridStep 5 the step is a whole multiple
@@ -839,10 +839,10 @@ namespace SyvaTro
 
             // Takes the smaller of the two ratios so the whole selection fits. With a range of
             // 1000 and a selection 250 wide and 200 tall, the ratios are 4 and 5, so the scale
-            // grows by 4 before clamping to 0.8-10.
+            // factor becomes 4 before clamping to 0.8-10.
             float zoomX = (float)(xUpper - xLower) / worldWidth;
             float zoomY = (float)(yUpper - yLower) / worldHeight;
-            float novoScaleFactor = (float)(scaleFactor * Math.Min(zoomX, zoomY));
+            float novoScaleFactor = (float)Math.Min(zoomX, zoomY);
 
             scaleFactor = Math.Clamp(novoScaleFactor, 0.8f, 10f);
 

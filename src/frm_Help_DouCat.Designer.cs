@@ -43,7 +43,7 @@ namespace SyvaTro
             // 
             // pctbx_casedrawing
             // 
-            this.pctbx_casedrawing.Image = global::SyvaTro.Properties.Resources.Case8_X_DeltaY_S;
+            this.pctbx_casedrawing.Image = global::SyvaTro.Properties.Resources.Case1_X_Y1_Y2;
             this.pctbx_casedrawing.InitialImage = null;
             this.pctbx_casedrawing.Location = new System.Drawing.Point(12, 58);
             this.pctbx_casedrawing.Name = "pctbx_casedrawing";

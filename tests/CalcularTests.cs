@@ -51,6 +51,12 @@ namespace SyvaTro.Tests
                 Assert.All(linha.Select((n, i) => (n, i)), c => Assert.True(Math.Abs(esperado[c.i] - Valor("textBox_" + c.n)) < 0.1, string.Join("+", par) + ": " + c.n));
             }
 
+            // X, Y and S with part of the chain on the bottom: V is H over the tangent of the top
+            // angle, the 500 kgf between the hanging sections included.
+            foreach (var n in entradas) Get<CheckBox>(main, "checkBox_" + n).Checked = false;
+            Assert.Empty(CalcularSimples(("distX", "1300"), ("distY", "700"), ("catS", "1600")));
+            Assert.True(Math.Abs(Valor("textBox_tensaoH") / Math.Tan(Valor("textBox_angTopo") * Math.PI / 180) - Valor("textBox_tensaoV")) < 0.1);
+
             CalcularDupla();
             string[] dupla = { "tbx_1", "tbx_2", "tbx_3", "tbx_4" };
             var metodo1 = dupla.Select(Valor).ToArray();

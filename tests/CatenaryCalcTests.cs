@@ -6,9 +6,9 @@ namespace SyvaTro.Tests
     {
         private frm_Graph graph => Track(new frm_Graph());
 
-        private CatenaryCalc Calc(ulong option, double[] lengths, double X = 0, double Y = 0, double alfa = 0, double T = 0, double Y1 = 0, double Y2 = 0)
+        private CatenaryCalc Calc(ulong option, double[] lengths, double X = 0, double Y = 0, double alfa = 0, double H = 0, double T = 0, double Y1 = 0, double Y2 = 0)
         {
-            return new CatenaryCalc(X, Y, 0, 0, alfa, Math.PI / 2, 0, 0, T, 1, 0, 0,
+            return new CatenaryCalc(X, Y, 0, 0, alfa, Math.PI / 2, H, 0, T, 1, 0, 0,
                 lengths, new double[lengths.Length], lengths.Select(_ => 100.0).ToArray(), lengths.Select(_ => "#FF0000").ToArray(),
                 graph, option, lengths.Select(_ => false).ToList(), lengths.Select((_, i) => i).ToList(), Y1: Y1, Y2: Y2,
                 catType: option < 64 ? CatenaryType.Double : CatenaryType.Single);
@@ -23,6 +23,8 @@ namespace SyvaTro.Tests
             Assert.False(Calc(3, new[] { 2000.0 }, X: 900, Y1: -1, Y2: 100).ComputeCatenary());
             // A top tension with no angle from the vertical.
             Assert.False(Calc(104, new[] { 2000.0 }, alfa: 0, T: 100000).ComputeCatenary());
+            // A top below the bottom.
+            Assert.False(Calc(82, new[] { 2000.0 }, Y: -300, H: 50000).ComputeCatenary());
         }
 
         [Fact]

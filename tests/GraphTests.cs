@@ -80,15 +80,17 @@ namespace SyvaTro.Tests
             Assert.Equal(escala * 1.1, Get<float>(graph, "scaleX"), 3);
 
             Click(graph, "button_ZoomMode");
-            var topo = NaTela(199);
-            var fundo = NaTela(0);
-            Mouse("MouseDown", topo);
-            Mouse("MouseMove", fundo);
-            Mouse("MouseUp", fundo);
-            Assert.True(Get<float>(graph, "scaleX") > escala * 1.5);
-            var meio = NaTela(100);
-            Assert.InRange(meio.X, 0, painel.Width);
-            Assert.InRange(meio.Y, 0, painel.Height);
+            // The same curve selected twice: the second zoom keeps the scale.
+            foreach (var vez in new[] { 1, 2 })
+            {
+                var topo = NaTela(199);
+                var fundo = NaTela(0);
+                Mouse("MouseDown", topo);
+                Mouse("MouseMove", fundo);
+                Mouse("MouseUp", fundo);
+                Assert.True(Get<float>(graph, "scaleX") > escala * 1.5);
+                Assert.All(new[] { NaTela(0), NaTela(100), NaTela(199) }, p => { Assert.InRange(p.X, 0, painel.Width); Assert.InRange(p.Y, 0, painel.Height); });
+            }
 
             // Dragging the start of the curve off the left or bottom edge is refused. The cursors
             // are read beside the program, and the test host is not the program.

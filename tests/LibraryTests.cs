@@ -87,9 +87,9 @@ namespace SyvaTro.Tests
         {
             Get<TabControl>(main, "tbctrl_Tabs").SelectedIndex = 1;
             Dialogos.Responder(() => Click(main, "btn_BuoyNew"),
-                Preencher(("txtbx_BuoyName", "Boia B"), ("txtbx_Buoyancy", "800"), ("txtbx_BuoyLength", "3"),
+                Preencher(("txtbx_BuoyName", "Boia B"), ("txtbx_Buoyancy", "8..00"), ("txtbx_BuoyLength", "3"),
                     ("txtbx_BuoyIntDiam", "350"), ("txtbx_BuoyExtDiam", "1000")),
-                Laranja);
+                Laranja, aviso => aviso.Close(), dialogo => { Get<TextBox>(dialogo, "txtbx_Buoyancy").Text = "800"; Click(dialogo, "btn_Save"); });
             Assert.Equal(("2", "Boia B", "800"), (Boias.Items[1].SubItems[1].Text, Boias.Items[1].SubItems[2].Text, Boias.Items[1].SubItems[3].Text));
 
             Boias.Items[1].Selected = true;
@@ -121,10 +121,14 @@ namespace SyvaTro.Tests
             ditos = Dialogos.Responder(() => Click(main, "btn_TramoNew"), dialogo => Click(dialogo, "btn_Save"), aviso => aviso.Close(), dialogo => dialogo.Close());
             Assert.Contains("Defina uma cor", ditos[1]);
 
-            ditos = Dialogos.Responder(() => Click(main, "btn_TramoNew"), Preencher(("txtbx_TramoName", "X"), ("txtbx_LinearDens", "1..2")), Laranja);
-            Assert.Contains("Erro ao salvar", ditos.Last());
-
             Assert.Equal(antes, File.ReadAllText(Config.TramosPath));
+
+            // A wrong number is told, and the dialog stays open to be corrected.
+            ditos = Dialogos.Responder(() => Click(main, "btn_TramoNew"), Preencher(("txtbx_TramoName", "X"), ("txtbx_LinearDens", "1..2"),
+                ("txtbx_Length", "1"), ("txtbx_TramoDiam", "1"), ("txtbx_ConnWeightA", "0"), ("txtbx_ConnWeightB", "0")), Laranja, aviso => aviso.Close(),
+                dialogo => { Get<TextBox>(dialogo, "txtbx_LinearDens").Text = "1.2"; Click(dialogo, "btn_Save"); });
+            Assert.Contains("Erro ao salvar", ditos[2]);
+            Assert.Equal(1.2, new TramoRepository().FindTramo("X").LinearDensi);
         }
 
         [Fact]
@@ -139,10 +143,14 @@ namespace SyvaTro.Tests
             Dialogos.Responder(() => Click(main, "importartramosToolStripMenuItem"), Dialogos.Botao("Yes"), Dialogos.Arquivo(outro));
             Assert.Equal("Novo", Tramos.Items.Cast<ListViewItem>().Single().SubItems[2].Text);
 
-            // A buoy library is not a section library: refused, and the library stays as it was.
+            // Neither a buoy library nor an object is a section library: refused, and the library
+            // stays as it was.
+            File.WriteAllText(exportado, """{"Name":"Cabo","ConnWeightA":1}""");
+            var ditos = Dialogos.Responder(() => Click(main, "importartramosToolStripMenuItem"), Dialogos.Botao("Yes"), Dialogos.Arquivo(exportado));
+            Assert.Contains("não é uma biblioteca de tramos", ditos.Last());
             exportado = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json");
             Dialogos.Responder(() => Click(main, "exportarBoiasToolStripMenuItem1"), Dialogos.Arquivo(exportado));
-            var ditos = Dialogos.Responder(() => Click(main, "importartramosToolStripMenuItem"), Dialogos.Botao("Yes"), Dialogos.Arquivo(exportado));
+            ditos = Dialogos.Responder(() => Click(main, "importartramosToolStripMenuItem"), Dialogos.Botao("Yes"), Dialogos.Arquivo(exportado));
             Assert.Contains("não é uma biblioteca de tramos", ditos.Last());
             Assert.Equal(File.ReadAllText(outro), File.ReadAllText(Config.TramosPath));
 
