@@ -1596,7 +1596,7 @@ namespace SyvaTro
                                 modo[0] = 'S';
                                 ntr = 1;
                                 H = wm[0] * catParam;
-                                V = H * tanA;
+                                V = Math.Sqrt(T * T - H * H);
                                 return true;
                             }
                         }
@@ -2044,7 +2044,7 @@ namespace SyvaTro
                                     Sr[0] = S;
                                     ntr = 1;
                                     H = catParam * wm[0];
-                                    V = H * tanA;
+                                    V = Math.Sqrt(T * T - H * H);
                                     modo[0] = 'S';
                                     return true;
                                 }
