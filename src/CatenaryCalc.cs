@@ -487,7 +487,7 @@ namespace SyvaTro
         {
             if (nTramos < 1) return false;
 
-            double cosA, sinA, tanA, cosB, sinB, tanB, asinhB, secB;
+            double cosA, sinA, tanA, cosB, sinB, tanB, secB;
             double catParam = 0, radius;
             double mid = 0, u = 0, f = 0, df = 0, aux = 0, ch = 0, sh = 0;
             int i, j, nIter = 0;
@@ -507,7 +507,7 @@ namespace SyvaTro
             if (sinA > 1e-10) tanA = cosA / sinA;
             else sinA = 0;
 
-            tanB = asinhB = 0;
+            tanB = 0;
             secB = 1;
             cosB = Math.Cos(beta);
             if (Math.Abs(cosB) < 1e-10) cosB = 0;
@@ -518,12 +518,10 @@ namespace SyvaTro
                 // A bottom slope below -6.1e-5 is replaced by zero, so the bottom end never starts
                 // pointing more than that amount downward.
                 if (tanB < -6.1e-5) tanB = 0;
-                // asinhB and secB are the values of asinh(t) and sqrt(1 + t²) for the bottom slope
-                // given as input.
-                asinhB = Math.Asinh(tanB);
+                // secB is the value of sqrt(1 + t²) for the bottom slope given as input.
                 secB = Math.Sqrt(tanB * tanB + 1);
             }
-            else sinB = asinhB = 0;
+            else sinB = 0;
 
             // -1 means no segment has a slope sign change (tr_ind) or no segment set the minimum
             // radius (tr_min). Both only change when a later test passes.
