@@ -165,11 +165,11 @@ namespace SyvaTro
 
         private void pnl_BuoyColor_Click(object sender, EventArgs e)
         {
-            using (var Frm_ColorSelection = new Frm_ColorSelection())
+            using (var colorForm = new Frm_ColorSelection())
             {
-                var result = Frm_ColorSelection.ShowDialog();
+                var result = colorForm.ShowDialog();
 
-                var selectedColor = Frm_ColorSelection.SelectedColor;
+                var selectedColor = colorForm.SelectedColor;
 
                 // The popup returns OK only when a swatch is clicked; otherwise its colour stays
                 // at the default White and is ignored here.

@@ -140,10 +140,10 @@ namespace SyvaTro
         private ToolTip tltp_Hints;
         private Button btn_Report;
         private RichTextBox richTextBox_Legendas;
-        private Button button3;
-        private Button button1;
+        private Button btn_TramoSupEsqMais;
+        private Button btn_TramoSupEsqMenos;
         private TextBox txtbx_TramoSupEsq;
-        private ComboBox comboBox1;
+        private ComboBox cmbbx_Passo;
         private Label label4;
         private Label label3;
         private Label label6;
@@ -281,7 +281,7 @@ namespace SyvaTro
         private void DrawPoints(Graphics g)
         {
             int screenX1, screenX2, screenY1, screenY2;
-            Pen blackPen = new Pen(Color.Black, 2);
+            Pen linePen = new Pen(Color.Black, 2);
             // offsetX and offsetY place catenary X = 0 and Y = 0 on screen. X grows to the left
             // from there. DrawExtraSections and the markers reuse these values, so this method
             // must run first in each redraw.
@@ -317,7 +317,7 @@ namespace SyvaTro
                 // So catenaryPoints.Count - 1 must not exceed nTramosUsados * nGraphPoints, or k
                 // goes negative.
                 int k = nTramosUsados - (i / nGraphPoints) - 1; //Coloca a cor do ultimo tramo na parte do gráfico, no catenary points, que corresponde ao primeiro na ordem de menor para maior calado
-                blackPen = pens[k]; //Pen da cor do tramo naquele indice
+                linePen = pens[k]; //Pen da cor do tramo naquele indice
 
                 // Draws a dot at a block boundary only where the two adjacent sections have
                 // different transition indices.
@@ -328,7 +328,7 @@ namespace SyvaTro
                     g.FillEllipse(brushTangencyPoint, screenX1 - flagCoordSize, screenY1 - flagCoordSize, flagCoordSize * 2, flagCoordSize * 2);
                 }
 
-                g.DrawLine(blackPen, screenX1, screenY1, screenX2, screenY2);
+                g.DrawLine(linePen, screenX1, screenY1, screenX2, screenY2);
             }
 
             if (catType == CatenaryType.Single)
@@ -350,14 +350,14 @@ namespace SyvaTro
 
                 g.FillPolygon(triangleBrush, trianglePoints);
 
-                blackPen = new Pen(Color.Blue, 2);
-                blackPen.DashStyle = DashStyle.Dash;
+                linePen = new Pen(Color.Blue, 2);
+                linePen.DashStyle = DashStyle.Dash;
 
                 screenX1 = 0;
                 screenY1 = (int)(offsetY - (catenaryPoints[0].Y - yLower) * scaleY);
                 screenX2 = (int)(width * scaleX + offsetX);
                 screenY2 = screenY1;
-                g.DrawLine(blackPen, screenX1, screenY1, screenX2, screenY2);
+                g.DrawLine(linePen, screenX1, screenY1, screenX2, screenY2);
 
                 Font font = new Font("Arial", 10);
                 Brush textBrush = Brushes.Black;
@@ -388,14 +388,14 @@ namespace SyvaTro
             // catenary Y = deltaY and is labelled "0".
             if (catType == CatenaryType.Double && deltaY < 0)
             {
-                blackPen = new Pen(Color.Blue, 2);
-                blackPen.DashStyle = DashStyle.Dash;
+                linePen = new Pen(Color.Blue, 2);
+                linePen.DashStyle = DashStyle.Dash;
 
                 screenX1 = (int)originX;
                 screenY1 = (int)(offsetY - deltaY * scaleY);
                 screenX2 = width;
                 screenY2 = screenY1;
-                g.DrawLine(blackPen, screenX1, screenY1, screenX2, screenY2);
+                g.DrawLine(linePen, screenX1, screenY1, screenX2, screenY2);
 
                 Font font = new Font("Arial", 10);
                 Brush textBrush = Brushes.Black;
@@ -1347,16 +1347,16 @@ namespace SyvaTro
             }
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void btn_TramoSupEsqMais_Click(object sender, EventArgs e)
         {
             // The length is adjusted only once sections have been loaded.
             if (SelectedSectionsList.Count == 0)
                 return;
 
-            if (string.IsNullOrWhiteSpace(comboBox1.Text))
+            if (string.IsNullOrWhiteSpace(cmbbx_Passo.Text))
                 return;
 
-            if (!int.TryParse(comboBox1.Text, out int incremento))
+            if (!int.TryParse(cmbbx_Passo.Text, out int incremento))
                 return;
 
             if (!double.TryParse(txtbx_TramoSupEsq.Text, out double valorAtual))
@@ -1368,15 +1368,15 @@ namespace SyvaTro
             txtbx_TramoSupEsq.Text = novoValor.ToString("F2");
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btn_TramoSupEsqMenos_Click(object sender, EventArgs e)
         {
             if (SelectedSectionsList.Count == 0)
                 return;
 
-            if (string.IsNullOrWhiteSpace(comboBox1.Text))
+            if (string.IsNullOrWhiteSpace(cmbbx_Passo.Text))
                 return;
 
-            if (!int.TryParse(comboBox1.Text, out int decremento))
+            if (!int.TryParse(cmbbx_Passo.Text, out int decremento))
                 return;
 
             if (!double.TryParse(txtbx_TramoSupEsq.Text, out double valorAtual))
@@ -1419,9 +1419,9 @@ namespace SyvaTro
             label3 = new Label();
             label4 = new Label();
             txtbx_TramoSupEsq = new TextBox();
-            button1 = new Button();
-            comboBox1 = new ComboBox();
-            button3 = new Button();
+            btn_TramoSupEsqMenos = new Button();
+            cmbbx_Passo = new ComboBox();
+            btn_TramoSupEsqMais = new Button();
             richTextBox_Legendas = new RichTextBox();
             btn_Report = new Button();
             lbl_resulttype = new Label();
@@ -1588,9 +1588,9 @@ namespace SyvaTro
             pnl_excursao.Controls.Add(label3);
             pnl_excursao.Controls.Add(label4);
             pnl_excursao.Controls.Add(txtbx_TramoSupEsq);
-            pnl_excursao.Controls.Add(button1);
-            pnl_excursao.Controls.Add(comboBox1);
-            pnl_excursao.Controls.Add(button3);
+            pnl_excursao.Controls.Add(btn_TramoSupEsqMenos);
+            pnl_excursao.Controls.Add(cmbbx_Passo);
+            pnl_excursao.Controls.Add(btn_TramoSupEsqMais);
             pnl_excursao.Location = new Point(315, 586);
             pnl_excursao.Name = "pnl_excursao";
             pnl_excursao.Size = new Size(240, 90);
@@ -1637,36 +1637,36 @@ namespace SyvaTro
             txtbx_TramoSupEsq.Size = new Size(70, 29);
             txtbx_TramoSupEsq.TabIndex = 17;
             // 
-            // button1
+            // btn_TramoSupEsqMenos
             // 
-            button1.Location = new Point(205, 55);
-            button1.Name = "button1";
-            button1.Size = new Size(20, 30);
-            button1.TabIndex = 19;
-            button1.Text = "-";
-            button1.UseVisualStyleBackColor = true;
-            button1.Click += button1_Click;
+            btn_TramoSupEsqMenos.Location = new Point(205, 55);
+            btn_TramoSupEsqMenos.Name = "btn_TramoSupEsqMenos";
+            btn_TramoSupEsqMenos.Size = new Size(20, 30);
+            btn_TramoSupEsqMenos.TabIndex = 19;
+            btn_TramoSupEsqMenos.Text = "-";
+            btn_TramoSupEsqMenos.UseVisualStyleBackColor = true;
+            btn_TramoSupEsqMenos.Click += btn_TramoSupEsqMenos_Click;
             // 
-            // comboBox1
+            // cmbbx_Passo
             // 
-            comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
-            comboBox1.Font = new Font("Segoe UI", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            comboBox1.FormattingEnabled = true;
-            comboBox1.Items.AddRange(new object[] { "1", "10", "20", "50", "100" });
-            comboBox1.Location = new Point(109, 22);
-            comboBox1.Name = "comboBox1";
-            comboBox1.Size = new Size(116, 29);
-            comboBox1.TabIndex = 25;
+            cmbbx_Passo.DropDownStyle = ComboBoxStyle.DropDownList;
+            cmbbx_Passo.Font = new Font("Segoe UI", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            cmbbx_Passo.FormattingEnabled = true;
+            cmbbx_Passo.Items.AddRange(new object[] { "1", "10", "20", "50", "100" });
+            cmbbx_Passo.Location = new Point(109, 22);
+            cmbbx_Passo.Name = "cmbbx_Passo";
+            cmbbx_Passo.Size = new Size(116, 29);
+            cmbbx_Passo.TabIndex = 25;
             // 
-            // button3
+            // btn_TramoSupEsqMais
             // 
-            button3.Location = new Point(109, 55);
-            button3.Name = "button3";
-            button3.Size = new Size(20, 30);
-            button3.TabIndex = 21;
-            button3.Text = "+";
-            button3.UseVisualStyleBackColor = true;
-            button3.Click += button3_Click;
+            btn_TramoSupEsqMais.Location = new Point(109, 55);
+            btn_TramoSupEsqMais.Name = "btn_TramoSupEsqMais";
+            btn_TramoSupEsqMais.Size = new Size(20, 30);
+            btn_TramoSupEsqMais.TabIndex = 21;
+            btn_TramoSupEsqMais.Text = "+";
+            btn_TramoSupEsqMais.UseVisualStyleBackColor = true;
+            btn_TramoSupEsqMais.Click += btn_TramoSupEsqMais_Click;
             // 
             // richTextBox_Legendas
             // 

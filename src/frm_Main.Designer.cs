@@ -167,7 +167,7 @@ namespace SyvaTro
             this.lstvw_TramoColl = new System.Windows.Forms.ListView();
             this.Temp = new System.Windows.Forms.ColumnHeader();
             this.colHead_Id = new System.Windows.Forms.ColumnHeader();
-            this.dolHead_Name = new System.Windows.Forms.ColumnHeader();
+            this.colHead_Name = new System.Windows.Forms.ColumnHeader();
             this.colHead_LinDensi = new System.Windows.Forms.ColumnHeader();
             this.colHead_Len = new System.Windows.Forms.ColumnHeader();
             this.colHead_Diam = new System.Windows.Forms.ColumnHeader();
@@ -287,7 +287,7 @@ namespace SyvaTro
             this.btn_ShowHelp.TabIndex = 106;
             this.btn_ShowHelp.Text = "?";
             this.btn_ShowHelp.UseVisualStyleBackColor = true;
-            this.btn_ShowHelp.Click += new System.EventHandler(this.button1_Click);
+            this.btn_ShowHelp.Click += new System.EventHandler(this.btn_ShowHelp_Click);
             // 
             // label13
             // 
@@ -2010,7 +2010,7 @@ namespace SyvaTro
             this.lstvw_TramoColl.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.Temp,
             this.colHead_Id,
-            this.dolHead_Name,
+            this.colHead_Name,
             this.colHead_LinDensi,
             this.colHead_Len,
             this.colHead_Diam,
@@ -2038,11 +2038,11 @@ namespace SyvaTro
             this.colHead_Id.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.colHead_Id.Width = 31;
             // 
-            // dolHead_Name
+            // colHead_Name
             // 
-            this.dolHead_Name.Text = "Nome";
-            this.dolHead_Name.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.dolHead_Name.Width = 350;
+            this.colHead_Name.Text = "Nome";
+            this.colHead_Name.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.colHead_Name.Width = 350;
             // 
             // colHead_LinDensi
             // 
@@ -2102,7 +2102,7 @@ namespace SyvaTro
             this.btn_TramoDel.TabIndex = 34;
             this.btn_TramoDel.Text = "Excluir";
             this.btn_TramoDel.UseVisualStyleBackColor = true;
-            this.btn_TramoDel.Click += new System.EventHandler(this.button_excluirTramo_Click);
+            this.btn_TramoDel.Click += new System.EventHandler(this.btn_TramoDel_Click);
             // 
             // btn_TramoEdit
             // 
@@ -2141,8 +2141,8 @@ namespace SyvaTro
             this.tbctrl_Tabs.SelectedIndex = 0;
             this.tbctrl_Tabs.Size = new System.Drawing.Size(1793, 900);
             this.tbctrl_Tabs.TabIndex = 0;
-            this.tbctrl_Tabs.SelectedIndexChanged += new System.EventHandler(this.tbctrl_MainTabs_SelectedIndexChanged);
-            this.tbctrl_Tabs.Selected += new System.Windows.Forms.TabControlEventHandler(this.tbctrl_MainTabs_Selected);
+            this.tbctrl_Tabs.SelectedIndexChanged += new System.EventHandler(this.tbctrl_Tabs_SelectedIndexChanged);
+            this.tbctrl_Tabs.Selected += new System.Windows.Forms.TabControlEventHandler(this.tbctrl_Tabs_Selected);
             // 
             // TP_Boias
             // 

@@ -47,21 +47,21 @@ public partial class frm_Main : Form
 
     private void btn_BuoyNew_Click(object sender, EventArgs e)
     {
-        using Frm_BuoysConfig frm_BuoysConfig2 = new();
-        DialogResult result = frm_BuoysConfig2.ShowDialog();
+        using Frm_BuoysConfig frm_BuoysConfig = new();
+        DialogResult result = frm_BuoysConfig.ShowDialog();
 
         if (result == DialogResult.OK)
         {
             Buoy buoy = new()
             {
                 // Preenche os dados da nova bóia com base nos campos do formulário
-                Name = frm_BuoysConfig2.ReturnBuoy.Name,
-                Buoyancy = frm_BuoysConfig2.ReturnBuoy.Buoyancy,
-                Length = frm_BuoysConfig2.ReturnBuoy.Length,
-                InternalDiameter = frm_BuoysConfig2.ReturnBuoy.InternalDiameter,
-                ExternalDiameter = frm_BuoysConfig2.ReturnBuoy.ExternalDiameter,
+                Name = frm_BuoysConfig.ReturnBuoy.Name,
+                Buoyancy = frm_BuoysConfig.ReturnBuoy.Buoyancy,
+                Length = frm_BuoysConfig.ReturnBuoy.Length,
+                InternalDiameter = frm_BuoysConfig.ReturnBuoy.InternalDiameter,
+                ExternalDiameter = frm_BuoysConfig.ReturnBuoy.ExternalDiameter,
             };
-            buoy.SetColor(frm_BuoysConfig2.ReturnBuoy.GetColor());
+            buoy.SetColor(frm_BuoysConfig.ReturnBuoy.GetColor());
             buoyRepository.AddBuoy(buoy);
 
             // Recarrega a lista para exibir a nova bóia
@@ -716,7 +716,7 @@ public partial class frm_Main : Form
 
     }
 
-    private void tbctrl_MainTabs_Selected(object sender, TabControlEventArgs e)
+    private void tbctrl_Tabs_Selected(object sender, TabControlEventArgs e)
     {
         // The tab is recognised by its caption text, so renaming the tab stops the catalogues from
         // being reloaded here. Both lists are rebuilt from the repositories each time the tab is

@@ -169,7 +169,7 @@ namespace SyvaTro
             }
         }
 
-        private void tbctrl_MainTabs_SelectedIndexChanged(object sender, EventArgs e)
+        private void tbctrl_Tabs_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The licence is rechecked on every tab change. An invalid one is deleted and the
             // program closes.
@@ -288,7 +288,7 @@ namespace SyvaTro
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btn_ShowHelp_Click(object sender, EventArgs e)
         {
             // Toggles the help window, opening it at the cursor's screen position. The button
             // colour shows whether it is open.

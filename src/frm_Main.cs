@@ -133,7 +133,7 @@ namespace SyvaTro
         private ListView lstvw_TramoColl;
         private ColumnHeader Temp;
         private ColumnHeader colHead_Id;
-        private ColumnHeader dolHead_Name;
+        private ColumnHeader colHead_Name;
         private ColumnHeader colHead_LinDensi;
         private ColumnHeader colHead_Len;
         private ColumnHeader colHead_Diam;
@@ -534,7 +534,7 @@ namespace SyvaTro
             }
         }
 
-        private void button_excluirTramo_Click(object sender, EventArgs e)
+        private void btn_TramoDel_Click(object sender, EventArgs e)
         {
             // The index is captured before the list is reloaded, because reloading clears the
             // selection; RestaurarSelecao then reselects the same position.
