@@ -1,15 +1,9 @@
-using System.Data;
 using static SyvaTro.CatenaryCalc;
 
 namespace SyvaTro
 {
     internal class CatenaryCalc
     {
-        
-        public int lastSectionIndex { get; private set; }
-
-        public bool repeatCalc;
-        
         private double[] Lmax;
         private double[] Wc;
         private double[] rho;

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using MigraDocCore.DocumentObjectModel.Visitors;
 
 namespace SyvaTro
 {
@@ -26,10 +25,9 @@ namespace SyvaTro
             txtbx_BuoyName.Text = txt;
         }
 
-        public string GetBuoyName(string txt)
+        public string GetBuoyName()
         {
-            txt = txtbx_BuoyName.Text;
-            return txt;
+            return txtbx_BuoyName.Text;
         }
 
         public void SetBuoyancy(string txt)
@@ -37,10 +35,9 @@ namespace SyvaTro
             txtbx_Buoyancy.Text = txt;
         }
 
-        public string GetBuoyancy(string txt)
+        public string GetBuoyancy()
         {
-            txt = txtbx_Buoyancy.Text;
-            return txt;
+            return txtbx_Buoyancy.Text;
         }
 
         public void SetLength(string txt)
@@ -48,10 +45,9 @@ namespace SyvaTro
             txtbx_BuoyLength.Text = txt;
         }
 
-        public string GetLength(string txt)
+        public string GetLength()
         {
-            txt = txtbx_BuoyLength.Text;
-            return txt;
+            return txtbx_BuoyLength.Text;
         }
 
         public void SetIntDiameter(string txt)
@@ -59,10 +55,9 @@ namespace SyvaTro
             txtbx_BuoyIntDiam.Text = txt;
         }
 
-        public string GetIntDiameter(string txt)
+        public string GetIntDiameter()
         {
-            txt = txtbx_BuoyIntDiam.Text;
-            return txt;
+            return txtbx_BuoyIntDiam.Text;
         }
 
         public void SetExtDiameter(string txt)
@@ -70,20 +65,18 @@ namespace SyvaTro
             txtbx_BuoyExtDiam.Text = txt;
         }
 
-        public string GetExtDiameter(string txt)
+        public string GetExtDiameter()
         {
-            txt = txtbx_BuoyExtDiam.Text;
-            return txt;
+            return txtbx_BuoyExtDiam.Text;
         }
 
         public void SetColor(Color color)
         {
             pnl_BuoyColor.BackColor = color;
         }
-        public Color GetColor(Color color)
+        public Color GetColor()
         {
-            color = pnl_BuoyColor.BackColor;
-            return color;
+            return pnl_BuoyColor.BackColor;
         }
 
 

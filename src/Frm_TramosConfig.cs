@@ -27,13 +27,11 @@ namespace SyvaTro
         }
 
         /// <summary>
-        /// The argument is not read. The Get methods always return the current box text or panel
-        /// colour.
+        /// The Get methods return the current box text or panel colour.
         /// </summary>
-        public string GetTramoName(string txt)
+        public string GetTramoName()
         {
-            txt = txtbx_TramoName.Text;
-            return txt;
+            return txtbx_TramoName.Text;
         }
 
         // Métodos para configurar e obter a densidade linear
@@ -42,10 +40,9 @@ namespace SyvaTro
             txtbx_LinearDens.Text = txt;
         }
 
-        public string GetLinearDensi(string txt)
+        public string GetLinearDensi()
         {
-            txt = txtbx_LinearDens.Text;
-            return txt;
+            return txtbx_LinearDens.Text;
         }
 
         // Métodos para configurar e obter o comprimento
@@ -54,10 +51,9 @@ namespace SyvaTro
             txtbx_Length.Text = txt;
         }
 
-        public string GetLength(string txt)
+        public string GetLength()
         {
-            txt = txtbx_Length.Text;
-            return txt;
+            return txtbx_Length.Text;
         }
 
         // Métodos para configurar e obter o diâmetro
@@ -66,10 +62,9 @@ namespace SyvaTro
             txtbx_TramoDiam.Text = txt;
         }
 
-        public string GetDiameter(string txt)
+        public string GetDiameter()
         {
-            txt = txtbx_TramoDiam.Text;
-            return txt;
+            return txtbx_TramoDiam.Text;
         }
 
         // Métodos para configurar e obter o peso do conector A
@@ -78,10 +73,9 @@ namespace SyvaTro
             txtbx_ConnWeightA.Text = txt;
         }
 
-        public string GetConnWeightA(string txt)
+        public string GetConnWeightA()
         {
-            txt = txtbx_ConnWeightA.Text;
-            return txt;
+            return txtbx_ConnWeightA.Text;
         }
 
         // Métodos para configurar e obter o peso do conector B
@@ -90,20 +84,18 @@ namespace SyvaTro
             txtbx_ConnWeightB.Text = txt;
         }
 
-        public string GetConnWeightB(string txt)
+        public string GetConnWeightB()
         {
-            txt = txtbx_ConnWeightB.Text;
-            return txt;
+            return txtbx_ConnWeightB.Text;
         }
         public void SetColor(Color color)
         {
             pnl_TramoColor.BackColor = color;
         }
 
-        public Color GetColor(Color color)
+        public Color GetColor()
         {
-            color = pnl_TramoColor.BackColor;
-            return color;
+            return pnl_TramoColor.BackColor;
         }
 
         // Tramo criado ao salvar

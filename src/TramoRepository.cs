@@ -1,5 +1,4 @@
 using System.Text.Json;
-using SyvaTro.Properties;
 
 namespace SyvaTro
 {
@@ -151,14 +150,14 @@ namespace SyvaTro
             var existingTramo = tramos.FirstOrDefault(t => t.Id == tramoEditado.Id);
             if (existingTramo != null)
             {
-                tramos[tramos.IndexOf(existingTramo)].Name = tramoEditado.Name;
-                tramos[tramos.IndexOf(existingTramo)].LinearDensi = tramoEditado.LinearDensi;
-                tramos[tramos.IndexOf(existingTramo)].Length = tramoEditado.Length;
-                tramos[tramos.IndexOf(existingTramo)].ConnWeightA = tramoEditado.ConnWeightA;
-                tramos[tramos.IndexOf(existingTramo)].ConnWeightB = tramoEditado.ConnWeightB;
-                tramos[tramos.IndexOf(existingTramo)].Diameter = tramoEditado.Diameter;
+                existingTramo.Name = tramoEditado.Name;
+                existingTramo.LinearDensi = tramoEditado.LinearDensi;
+                existingTramo.Length = tramoEditado.Length;
+                existingTramo.ConnWeightA = tramoEditado.ConnWeightA;
+                existingTramo.ConnWeightB = tramoEditado.ConnWeightB;
+                existingTramo.Diameter = tramoEditado.Diameter;
                 // The color goes through #RRGGBB, so alpha is not kept.
-                tramos[tramos.IndexOf(existingTramo)].SetColor(tramoEditado.GetColor());
+                existingTramo.SetColor(tramoEditado.GetColor());
                 SaveTramos(tramos);
             }
         }
@@ -177,7 +176,6 @@ namespace SyvaTro
                 t.Id = id;
             }
             SaveTramos(tramos);
-            tramos = LoadTramos();
         }
         /// <summary>
         /// Exact ordinal match on Name, and the first match wins. A trailing "(I)" is stripped and
@@ -200,21 +198,21 @@ namespace SyvaTro
 
             if (foundTramo != null)
             {
-                tempTramo.Id = tramos[tramos.IndexOf(foundTramo)].Id;
-                tempTramo.Name = tramos[tramos.IndexOf(foundTramo)].Name;
-                tempTramo.LinearDensi = tramos[tramos.IndexOf(foundTramo)].LinearDensi;
-                tempTramo.Diameter = tramos[tramos.IndexOf(foundTramo)].Diameter;
-                tempTramo.Length = tramos[tramos.IndexOf(foundTramo)].Length;
-                tempTramo.SetColor(tramos[tramos.IndexOf(foundTramo)].GetColor());
+                tempTramo.Id = foundTramo.Id;
+                tempTramo.Name = foundTramo.Name;
+                tempTramo.LinearDensi = foundTramo.LinearDensi;
+                tempTramo.Diameter = foundTramo.Diameter;
+                tempTramo.Length = foundTramo.Length;
+                tempTramo.SetColor(foundTramo.GetColor());
 
                 if (inv)
                 {
-                    tempTramo.ConnWeightA = tramos[tramos.IndexOf(foundTramo)].ConnWeightB;
-                    tempTramo.ConnWeightB = tramos[tramos.IndexOf(foundTramo)].ConnWeightA;
+                    tempTramo.ConnWeightA = foundTramo.ConnWeightB;
+                    tempTramo.ConnWeightB = foundTramo.ConnWeightA;
                 }
                 else {
-                    tempTramo.ConnWeightA = tramos[tramos.IndexOf(foundTramo)].ConnWeightA;
-                    tempTramo.ConnWeightB = tramos[tramos.IndexOf(foundTramo)].ConnWeightB;
+                    tempTramo.ConnWeightA = foundTramo.ConnWeightA;
+                    tempTramo.ConnWeightB = foundTramo.ConnWeightB;
                 }
             }
             return tempTramo;

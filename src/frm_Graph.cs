@@ -376,7 +376,7 @@ namespace SyvaTro
                 if (yMax != 0)
                 {
                     float yScreenLeito = (float)(originY - (yUpper - yMax) * scaleY - 30);
-                    float xScreenLeito = (float)(xUpper * scaleX);
+                    float xScreenLeito = xUpper * scaleX;
                     if (yScreenLeito >= 0 && yScreenLeito <= height && xScreenLeito >= 0 && xScreenLeito <= width)
                     {
                         g.DrawString(labelLeito, font, textBrush, xScreenLeito, yScreenLeito);
@@ -840,9 +840,9 @@ namespace SyvaTro
             // Takes the smaller of the two ratios so the whole selection fits. With a range of
             // 1000 and a selection 250 wide and 200 tall, the ratios are 4 and 5, so the scale
             // factor becomes 4 before clamping to 0.8-10.
-            float zoomX = (float)(xUpper - xLower) / worldWidth;
-            float zoomY = (float)(yUpper - yLower) / worldHeight;
-            float novoScaleFactor = (float)Math.Min(zoomX, zoomY);
+            float zoomX = (xUpper - xLower) / worldWidth;
+            float zoomY = (yUpper - yLower) / worldHeight;
+            float novoScaleFactor = Math.Min(zoomX, zoomY);
 
             scaleFactor = Math.Clamp(novoScaleFactor, 0.8f, 10f);
 
@@ -924,7 +924,7 @@ namespace SyvaTro
                     else if (index < 0 && comprimentoFaltanteTramos.Count > 0)
                     {
                         screenX = (float)(-extraSectionsPoints[-index] * scaleX + offsetX);
-                        screenY = (float)(offsetY);
+                        screenY = offsetY;
                         graficoGraphics.FillEllipse(Brushes.Red, screenX - size, screenY - size, size * 2, size * 2);
                     }
                 }
@@ -1039,12 +1039,10 @@ namespace SyvaTro
                 else
                 {
                     txtbx_result.Text = "";
-                    indicePonto1 = null;
-                    indicePonto2 = null;
                     marcadoresAtuais.Clear();
                     indicePonto1 = index;
                     indicePonto2 = null;
-                    DesenharMarcador((int)indicePonto1);
+                    DesenharMarcador(index);
                 }
 
                 RedesenharGrafico();

@@ -1,6 +1,5 @@
 using System.Drawing.Imaging;
 using System.Drawing.Text;
-using Microsoft.VisualBasic;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
@@ -33,7 +32,6 @@ public partial class frm_Main : Form
             item.SubItems.Add(buoy.Length.ToString());
             item.SubItems.Add(buoy.InternalDiameter.ToString());
             item.SubItems.Add(buoy.ExternalDiameter.ToString());
-            buoy.GetColor();
             item.SubItems.Add(" ");
             // Index 7 is the blank colour cell. Subitem 0 is the empty item text, and the six
             // values above occupy 1 to 6. This only shows because UseItemStyleForSubItems is
@@ -847,14 +845,13 @@ public partial class frm_Main : Form
 
     private void updateTotalLength()
     {
-        Tramo tram = new();
         double length = 0;
 
         foreach (var item in lstbx_SelectedTramos.Items)
         {
             // Each entry is resolved by its displayed text, so the total depends on FindTramo
             // matching that text.
-            tram = tramoRepository.FindTramo(item.ToString());
+            Tramo tram = tramoRepository.FindTramo(item.ToString());
             length = length + tram.Length;
         }
 

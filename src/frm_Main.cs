@@ -4,11 +4,8 @@ namespace SyvaTro
     {
         private TramoRepository tramoRepository = new();
         private BuoyRepository buoyRepository = new();
-        private bool repeatCalc = true;
         private int original_txtbx_x = 167;
         private int original_chckbx_x = 6;
-        private int lastSectionIndex;
-        private int seed = 33;
         private int caso_bin;
         private Buoy SelectedBuoy = new();
         private strct_calcmods localbuoy = new();
@@ -501,7 +498,6 @@ namespace SyvaTro
                 item.SubItems.Add(tramo.ConnWeightA.ToString());
                 item.SubItems.Add(tramo.ConnWeightB.ToString());
                 // identificador de cor da linha.
-                tramo.GetColor();
                 item.SubItems.Add(" ");
                 // Sub-item 8 holds only a blank cell whose background shows the section colour.
                 item.SubItems[8].BackColor = tramo.GetColor();
