@@ -1,4 +1,4 @@
-using static SyvaTro.CatenaryCalc;
+using static SyvaTro.frm_Main;
 
 namespace SyvaTro
 {
@@ -530,9 +530,9 @@ namespace SyvaTro
                 modo[i] = 'L';
             }
 
-            switch (option)
+            switch ((CalculationOption)option)
             {
-                case 3:
+                case CalculationOption.CaseXY1Y2:
                     {
                         double chord, total, minLen, depth, prevCat;
                         double vA, vB, rA, rB, det, resid, bestResid, bestDepth;
@@ -1095,7 +1095,7 @@ namespace SyvaTro
                                 S1 = S;
                                 Y = Y1;
 
-                                return SolveMulti(67, nTramos, ref ntr, ref X, ref Y, ref X1, ref X2, ref Y1, ref Y2,
+                                return SolveMulti((ulong)CalculationOption.CaseXY, nTramos, ref ntr, ref X, ref Y, ref X1, ref X2, ref Y1, ref Y2,
                                       ref S1, ref S2, ref S, ref T, ref H, ref V, ref alfa, ref beta, Sm, Sr, wm, wp, tb, modo, ref raio_min,
                                       ref xS, ref sS, ref tr_ind, ref tr_min);
                             }
@@ -1119,7 +1119,7 @@ namespace SyvaTro
                         return false;
                     }
 
-                case 44:
+                case CalculationOption.CaseSAlfaT1:
                     {
                         // Inputs: S, T and alfa. The given length is laid out from the top.
                         // Example: Sm = {100, 200} and S = 150 gives Sr = {100, 50}.
@@ -1195,7 +1195,7 @@ namespace SyvaTro
                         return false;
                     }
 
-                case 28:
+                case CalculationOption.CaseSAlfaH:
                     {
                         // Inputs: S, H and alfa. The layout and the top-down walk are the same as
                         // the S-T-alfa case, but H is given instead of being derived from T.
@@ -1275,7 +1275,7 @@ namespace SyvaTro
 
                 // Inputs: S, Y and H. Only the top slope tanA is unknown and is found by a
                 // one-variable damped Newton on the height.
-                case 22:
+                case CalculationOption.CaseYSH:
                     {
                         double total = 0, prevLen = 0, load = 0;
                         double vTop, rTop, vBot, rBot, sumY, dYdTan, resid, bestResid;
@@ -1432,7 +1432,7 @@ namespace SyvaTro
                         return false;
                     }
 
-                case 14:
+                case CalculationOption.CaseYSAlfa1:
                     {
                         double total = 0, prevLen = 0, minW = 1e30;
                         double vTop, rTop, vBot, rBot, sumY, dYdH, resid, bestResid;
@@ -1595,7 +1595,7 @@ namespace SyvaTro
                         return false;
                     }
 
-                case 13:
+                case CalculationOption.CaseXSAlfa1:
                     {
                         double total = 0, prevLen = 0, load = 0;
                         double vTop, rTop, vBot, rBot, sumX, dXdH, resid, bestResid;
@@ -1728,7 +1728,7 @@ namespace SyvaTro
 
                 // Inputs: X, Y and alfa. The chord must lie below the top direction by more than
                 // ERR, or the line would have to rise above the top.
-                case 11:
+                case CalculationOption.CaseXYAlfa1:
                     {
                         double total = 0, chord, root1, root2, accLen, load, minLen;
                         double vTop, rTop, vBot, rBot, sumX, sumY, dYdH, dXdH, endSin = 0, endCos = 0;
@@ -2047,7 +2047,7 @@ namespace SyvaTro
 
                 // Inputs: X, Y and S. Both tanA and H are unknown and are found by a two-variable
                 // damped Newton.
-                case 7:
+                case CalculationOption.doubleCatCaseXYS:
                     {
                         double total = 0, prevLen = 0, load = 0;
                         double vTop, rTop, vBot, rBot, sumX, sumY, dYdH, dYdTan, dXdH, dXdTan, asinhTop, asinhBot;
@@ -2230,7 +2230,7 @@ namespace SyvaTro
 
                 // Inputs: X, Y, S and beta. A part of the line may lie straight along the bottom
                 // direction while the rest hangs.
-                case 71:
+                case CalculationOption.CaseXYS:
                     {
                         double total = 0, prevLen = 0, accLen = 0, restLen, offX, offY, dist;
                         double tanLow, prevTan = 0, prevH = 0, stepTan = 0, stepH = 0, relax = 0;
@@ -2605,7 +2605,7 @@ namespace SyvaTro
 
                 // Inputs: T, alfa and beta. H follows from T and the top angle, and the slope
                 // change fixes the total hanging load.
-                case 104:
+                case CalculationOption.CaseAlfaT:
                     {
                         double vTarget, load = 0, acc = 0, prevAcc = 0, tanUp, secUp, tanDown, secDown;
                         if (T != 0 && sinA != 0 && sinB != 0 && tanA > tanB)
@@ -2696,7 +2696,7 @@ namespace SyvaTro
 
                 // Inputs: H, alfa and beta. This is the same as the T-alfa-beta case except that H
                 // is given directly.
-                case 88:
+                case CalculationOption.CaseAlfaH:
                     {
                         double vTarget, load = 0, acc = 0, prevAcc = 0, tanUp, secUp, tanDown, secDown;
                         if (H != 0 && sinA != 0 && sinB != 0 && tanA > tanB)
@@ -2778,7 +2778,7 @@ namespace SyvaTro
 
                 // Inputs: S, H and beta. The top slope is built up from the bottom by adding each
                 // segment's and point load's share of load over H.
-                case 84:
+                case CalculationOption.CaseSH:
                     {
                         double total = 0, prevLen = 0, tanLow, secLow, tanUp, secUp;
                         if (S > 0 && H > 0 && sinB > 0)
@@ -2870,7 +2870,7 @@ namespace SyvaTro
 
                 // Inputs: S, alfa and beta. H follows in closed form from the hanging load and the
                 // slope change.
-                case 76:
+                case CalculationOption.CaseSAlfa:
                     {
                         double total = 0, prevLen = 0, load = 0, tanUp, secUp, tanDown, secDown;
                         for (i = 0; i < nTramos; i++)
@@ -2957,7 +2957,7 @@ namespace SyvaTro
 
                 // Inputs: Y, H and beta. Whole segments are stacked from the bottom until the rise
                 // passes Y, then the last one is bisected.
-                case 82:
+                case CalculationOption.CaseYH:
                     {
                         double total = 0, tanLow, secLow, tanUp, secUp, height, lo, hi;
                         int last = 0;
@@ -3092,7 +3092,7 @@ namespace SyvaTro
 
                 // Inputs: X, H and beta. Segments are stacked from the bottom until the span
                 // passes X, then the last one is bisected.
-                case 81:
+                case CalculationOption.CaseXH:
                     {
                         double total = 0, prevLen = 0, tanLow, secLow, tanUp, secUp, width, lo, hi;
                         int last = 0;
@@ -3233,7 +3233,7 @@ namespace SyvaTro
 
                 // Inputs: Y, alfa and beta. H = load / (tanA - tanB) changes with every length
                 // tried, so each trial recomputes H.
-                case 74:
+                case CalculationOption.CaseYAlfa:
                     {
                         double total = 0, load = 0, prevLoad = 0, height, prevLen = 0, lo, hi;
                         double vTop, rTop, vBot, rBot, tanUp, tanDown;
@@ -3359,7 +3359,7 @@ namespace SyvaTro
 
                 // Inputs: S, Y and beta. This mirrors the S-Y-alfa case, solved from the bottom
                 // with a known bottom slope.
-                case 70:
+                case CalculationOption.CaseYS:
                     {
                         double total = 0, load = 0, prevLen = 0, minW = 1e30;
                         double vLow, rLow, vUp, rUp, sumY, dYdH, resid, bestResid;
@@ -3524,7 +3524,7 @@ namespace SyvaTro
                     }
 
                 // Inputs: X, alfa and beta. This is the span counterpart of the Y-alfa-beta case.
-                case 73:
+                case CalculationOption.CaseXAlfa:
                     {
                         double total = 0, load = 0, prevLoad = 0, width, prevLen = 0, lo, hi;
                         double tanUp, secUp, tanDown, secDown;
@@ -3670,7 +3670,7 @@ namespace SyvaTro
 
                 // Inputs: X, S and beta. A Newton on u = X / c is run first, then H is refined
                 // when more than one segment hangs.
-                case 69:
+                case CalculationOption.CaseXS:
                     {
                         double total = 0, prevLen = 0, logLow, logHigh;
                         double vLow, rLow, vUp, rUp, sumX, dXdH, resid, bestResid;
@@ -3868,7 +3868,7 @@ namespace SyvaTro
 
                 // Inputs: X, Y and beta. This mirrors the X-Y-alfa case from the bottom end, and
                 // it is also the target of the double-catenary fallback.
-                case 67:
+                case CalculationOption.CaseXY:
                     {
                         double total = 0, chord, accLen, load, minLen;
                         double vLow, rLow, vUp, rUp, sumX, sumY, dYdH, dXdH, lenSin, lenCos;

@@ -13,6 +13,7 @@ using Document = MigraDocCore.DocumentObjectModel.Document;
 using MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes;
 using PdfSharpCore.Utils;
 using SixLabors.ImageSharp.PixelFormats;
+using static SyvaTro.frm_Main;
 
 namespace SyvaTro
 {
@@ -184,113 +185,113 @@ namespace SyvaTro
             List<string> entradas = new List<string>();
 
 
-            switch (option)
+            switch ((CalculationOption)option)
             {
-                case 3: // X, Y1, Y2
+                case CalculationOption.CaseXY1Y2: // X, Y1, Y2
                     entradas.Add($"Distância Horizontal (m): {X:F2}");
                     entradas.Add($"Altura Y1 (m): {Y1:F2}");
                     entradas.Add($"Altura Y2 (m): {Y2:F2}");
                     break;
 
-                case 7: // S, X, Y
+                case CalculationOption.doubleCatCaseXYS: // S, X, Y
                     entradas.Add($"Distância Horizontal (m): {X:F2}");
                     entradas.Add($"Distância Vertical (m): {Y:F2}");
                     entradas.Add($"Comprimento Total (m): {S:F2}");
                     break;
 
-                case 11: // Alfa, X, Y
+                case CalculationOption.CaseXYAlfa1: // Alfa, X, Y
                     entradas.Add($"Distância Horizontal (m): {X:F2}");
                     entradas.Add($"Distância Vertical (m): {Y:F2}");
                     entradas.Add($"Ângulo de Topo 1 (°): {alfa:F2}");
                     break;
 
-                case 13: // Alfa, X, S
+                case CalculationOption.CaseXSAlfa1: // Alfa, X, S
                     entradas.Add($"Distância Horizontal (m): {X:F2}");
                     entradas.Add($"Comprimento Total (m): {S:F2}");
                     entradas.Add($"Ângulo de Topo 1 (°): {alfa:F2}");
                     break;
 
-                case 14: // Alfa, Y, S
+                case CalculationOption.CaseYSAlfa1: // Alfa, Y, S
                     entradas.Add($"Distância Vertical (m): {Y:F2}");
                     entradas.Add($"Comprimento Total (m): {S:F2}");
                     entradas.Add($"Ângulo de Topo 1 (°): {alfa:F2}");
                     break;
 
-                case 22: // S, Y, H (Y global)
+                case CalculationOption.CaseYSH: // S, Y, H (Y global)
                     entradas.Add($"Distância Vertical (m): {Y:F2}");
                     entradas.Add($"Comprimento Total (m): {S:F2}");
                     entradas.Add($"Tensão H (ton): {H:F2}");
                     break;
 
-                case 28: // S, Alfa, H
+                case CalculationOption.CaseSAlfaH: // S, Alfa, H
                     entradas.Add($"Comprimento Total (m): {S:F2}");
                     entradas.Add($"Ângulo de Topo 1 (°): {alfa:F2}");
                     entradas.Add($"Tensão H (ton): {H:F2}");
                     break;
 
-                case 44: // S, Alfa, T1
+                case CalculationOption.CaseSAlfaT1: // S, Alfa, T1
                     entradas.Add($"Comprimento Total (m): {S:F2}");
                     entradas.Add($"Ângulo de Topo 1 (°): {alfa:F2}");
                     entradas.Add($"Tensão Total 1 (ton): {T1:F2}");
                     break;
 
-                case 67: // X, Y
+                case CalculationOption.CaseXY: // X, Y
                     entradas.Add($"Projeção X (m): {X:F2}");
                     entradas.Add($"Altura Y (m): {Y:F2}");
                     break;
 
-                case 69: // X, S
+                case CalculationOption.CaseXS: // X, S
                     entradas.Add($"Projeção X (m): {X:F2}");
                     entradas.Add($"Comprimento S (m): {S:F2}");
                     break;
 
-                case 70: // Y, S
+                case CalculationOption.CaseYS: // Y, S
                     entradas.Add($"Altura Y (m): {Y:F2}");
                     entradas.Add($"Comprimento S (m): {S:F2}");
                     break;
 
-                case 71: // X, Y, S
+                case CalculationOption.CaseXYS: // X, Y, S
                     entradas.Add($"Projeção X (m): {X:F2}");
                     entradas.Add($"Altura Y (m): {Y:F2}");
                     entradas.Add($"Comprimento S (m): {S:F2}");
                     break;
 
-                case 73: // X, Alfa
+                case CalculationOption.CaseXAlfa: // X, Alfa
                     entradas.Add($"Projeção X (m): {X:F2}");
                     entradas.Add($"Ângulo de topo (°): {alfa:F2}");
                     break;
 
-                case 74: // Y, Alfa
+                case CalculationOption.CaseYAlfa: // Y, Alfa
                     entradas.Add($"Altura Y (m): {Y:F2}");
                     entradas.Add($"Ângulo de topo (°): {alfa:F2}");
                     break;
 
-                case 76: // S, Alfa
+                case CalculationOption.CaseSAlfa: // S, Alfa
                     entradas.Add($"Comprimento S (m): {S:F2}");
                     entradas.Add($"Ângulo de topo (°): {alfa:F2}");
                     break;
 
-                case 81: // X, H
+                case CalculationOption.CaseXH: // X, H
                     entradas.Add($"Projeção X (m): {X:F2}");
                     entradas.Add($"Tensão Horizontal (ton): {H:F2}");
                     break;
 
-                case 82: // Y, H
+                case CalculationOption.CaseYH: // Y, H
                     entradas.Add($"Altura Y (m): {Y:F2}");
                     entradas.Add($"Tensão Horizontal (ton): {H:F2}");
                     break;
 
-                case 84: // S, H
+                case CalculationOption.CaseSH: // S, H
                     entradas.Add($"Comprimento S (m): {S:F2}");
                     entradas.Add($"Tensão Horizontal (ton): {H:F2}");
                     break;
 
-                case 88: // H, alfa
+                case CalculationOption.CaseAlfaH: // H, alfa
                     entradas.Add($"Ângulo de topo (°): {alfa:F2}");
                     entradas.Add($"Tensão Horizontal (ton): {H:F2}");
                     break;
 
-                case 104: // T, alfa
+                case CalculationOption.CaseAlfaT: // T, alfa
                     entradas.Add($"Tensão Total (ton): {T:F2}");
                     entradas.Add($"Ângulo de topo (°): {alfa:F2}");
                     break;
