@@ -103,8 +103,6 @@ namespace SyvaTro
 
             D = Math.Sqrt(Xf * Xf + Yf * Yf);
 
-            var sum = Lmax.Sum();
-
             int ntr = 0;
             double _x1 = X1;
             double _x2 = X2;

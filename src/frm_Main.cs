@@ -508,7 +508,7 @@ namespace SyvaTro
 
         private void btn_TramoNew_Click(object sender, EventArgs e)
         {
-            using Frm_TramosConfig TramoWindow = new();
+            using (Frm_TramosConfig TramoWindow = new())
             {
                 DialogResult resultado = TramoWindow.ShowDialog();
 

@@ -1,7 +1,7 @@
-// Stand-in: framework members that .NET Framework 4.8 lacks and the first commit's code calls,
-// written here so those lines stay as written (Math.Asinh/Acosh/Clamp,
-// RandomNumberGenerator.GetBytes(int), string.Contains(string, StringComparison), array ranges,
-// and ApplicationConfiguration.Initialize as the WinForms generator emits it).
+// Stand-in: framework members that .NET Framework 4.8 lacks and the program calls
+// (Math.Asinh/Acosh/Clamp, RandomNumberGenerator.GetBytes(int),
+// string.Contains(string, StringComparison), array ranges, and
+// ApplicationConfiguration.Initialize as the WinForms generator emits it).
 using System.Security.Cryptography;
 
 namespace SyvaTro
